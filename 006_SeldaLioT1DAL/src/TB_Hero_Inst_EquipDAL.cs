@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Data;
+
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Spring.Data.Core;
+using Spring.Data.Common;
+
+using SeldaLio.T1.IDAL;
+using SeldaLio.T1.Model;
+using SeldaLio.T1.Exception;
+
+namespace SeldaLio.T1.DAL
+{	
+	/// <summary>
+	///TB_Hero_Inst_Equip数据访问类.
+	/// </summary>
+	public partial class TB_Hero_Inst_EquipDAL : AdoDaoSupport, ITB_Hero_Inst_EquipDAL
+	{
+        private static Database _DatabaseModel;
+        /// <summary>		
+        ///默认创建数据库链接(参照DBHelper.CreateDataBase)
+        /// </summary>	
+        public Database DatabaseModel
+        {
+            get
+            {
+                if (_DatabaseModel == null)
+                    _DatabaseModel = DBHelper.CreateDataBase();
+
+                return _DatabaseModel;
+            }
+            set
+            {
+                _DatabaseModel = value;
+            }
+        }
+        
+
+            
+        #region  BasicMethod
+
+        #region  查询列表  ITB_Hero_Inst_EquipDAL 成员
+        /// <summary>
+        ///得到查询列表（注意索引：如果无特需求请用实体查询方式）
+        /// </summary>
+        /// <param name="strWhere">SQL头部查询条件</param>
+        /// <param name="strLockStr">数据库排它锁</param>
+        /// <returns></returns>
+        public IList<TB_Hero_Inst_Equip> GetList(string strLockStr, string strWhere)
+        {
+
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(" select HIEId,HIId,HIEquitd,HIEquitPosition,Version from TB_Hero_Inst_Equip "+strLockStr);
+            if (!string.IsNullOrEmpty(strWhere))
+            {
+                strSql.Append(" where " + strWhere);
+            }
+            DataAccessor<TB_Hero_Inst_Equip> tAccessor = GetDataAccessor(strSql);
+            List<TB_Hero_Inst_Equip> lstTb_Hero_Inst_Equip = tAccessor.Execute().ToList<TB_Hero_Inst_Equip>();
+            return lstTb_Hero_Inst_Equip;
+        }
+        #endregion  查询列表
+
+        #region  Model
+
+        #region  增加一条数据 ITB_Hero_Inst_EquipDAL 成员
+        /// <summary>
+        ///增加一条数据
+        /// </summary>
+        public TB_Hero_Inst_Equip Add(TB_Hero_Inst_Equip model)
+        {
+            string strInertKeys = "";
+            string strInertValues = "";
+            if (model.HIId != null)
+            {
+                strInertKeys = DBHelper.BuildInsertColumnSql(strInertKeys, "HIId");
+                strInertValues = DBHelper.BuildInsertValueSql(strInertValues, model.HIId.ToString());
+            }
+            if (model.HIEquitd != null)
+            {
+                strInertKeys = DBHelper.BuildInsertColumnSql(strInertKeys, "HIEquitd");
+                strInertValues = DBHelper.BuildInsertValueSql(strInertValues, model.HIEquitd.ToString());
+            }
+            if (model.HIEquitPosition != null)
+            {
+                strInertKeys = DBHelper.BuildInsertColumnSql(strInertKeys, "HIEquitPosition");
+                strInertValues = DBHelper.BuildInsertValueSql(strInertValues, model.HIEquitPosition.ToString());
+            }
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(" insert into TB_Hero_Inst_Equip (");
+            strSql.Append(strInertKeys);
+            strSql.Append(" )");
+            strSql.Append(" values (" + strInertValues + ") ");
+            string strMoreValueSql = "";
+            if (string.IsNullOrEmpty(strMoreValueSql)) { strMoreValueSql += " select @@Identity as ID "; }
+            if (string.IsNullOrEmpty(strMoreValueSql)) { strMoreValueSql += " select Version+1 as Version"; } else strMoreValueSql += " ,  Version+1 as Version ";
+            if (!string.IsNullOrEmpty(strMoreValueSql.Trim())) strMoreValueSql += " from TB_Hero_Inst_Equip where HIEId=(select @@Identity)";
+
+            strSql.Append(strMoreValueSql);
+
+            DataTable dataTable = this.AdoTemplate.DataSetCreate(CommandType.Text, strSql.ToString()).Tables[0];
+            if (dataTable == null)
+            {
+                throw new BusinessException("x0000007");
+            }
+
+            //反主键
+            int _ID = Convert.ToInt32(dataTable.Rows[0]["ID"]);
+            model.HIEId = _ID;
+
+            int _Version = Convert.ToInt32(dataTable.Rows[0]["Version"]);
+            model.Version = _Version;
+
+            return model;
+        }
+        #endregion  增加一条数据
+
+
+
+
+        #region  更新一条数据 ITB_Hero_Inst_EquipDAL 成员
+        /// <summary>
+        ///更新一条数据
+        /// </summary>
+        public TB_Hero_Inst_Equip Update(TB_Hero_Inst_Equip model)
+        {
+            IDbParameters tDbParametersParams = this.AdoTemplate.CreateDbParameters();
+
+            string strSqlSets = "";
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("Update TB_Hero_Inst_Equip set ");
+            if (model.HIId != null)
+            {
+                strSqlSets = DBHelper.BuildUpdateSql(strSqlSets, "HIId = @HIId");
+                tDbParametersParams.Add("HIId", SqlDbType.Int).Value = model.HIId;
+            }
+            if (model.HIEquitd != null)
+            {
+                strSqlSets = DBHelper.BuildUpdateSql(strSqlSets, "HIEquitd = @HIEquitd");
+                tDbParametersParams.Add("HIEquitd", SqlDbType.Int).Value = model.HIEquitd;
+            }
+            if (model.HIEquitPosition != null)
+            {
+                strSqlSets = DBHelper.BuildUpdateSql(strSqlSets, "HIEquitPosition = @HIEquitPosition");
+                tDbParametersParams.Add("HIEquitPosition", SqlDbType.Int).Value = model.HIEquitPosition;
+            }
+            strSql.Append(strSqlSets);
+
+            strSql = new StringBuilder(strSql.ToString() + " where HIEId=@HIEId    and Version+1= " + model.Version);
+            strSql.Append(" select Version+1 as Version from TB_Hero_Inst_Equip where HIEId=@HIEId");
+            tDbParametersParams.Add("HIEId", SqlDbType.Int).Value = model.HIEId;
+            DBHelper.RebuildParameter(tDbParametersParams);
+            object objVersion = this.AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), tDbParametersParams);
+            if (objVersion == null)
+            {
+                throw new BusinessException("x0000007");
+            }
+            int _Version = Convert.ToInt32(objVersion);
+            model.Version = _Version;
+
+            return model;
+
+        }
+        #endregion  更新一条数据
+
+        #region  删除一条数据 ITB_Hero_Inst_EquipDAL 成员
+        /// <summary>
+        ///删除一条数据
+        /// </summary>
+        public void DeleteById(long id)
+        {
+
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("delete TB_Hero_Inst_Equip where HIEId=@id ");
+            IDbParameters tDbParametersParams = this.AdoTemplate.CreateDbParameters();
+            tDbParametersParams.Add("id", System.Data.SqlDbType.Int).Value = id;
+            DBHelper.RebuildParameter(tDbParametersParams);
+            int cmdcount = this.AdoTemplate.ExecuteNonQuery(CommandType.Text, strSql.ToString(), tDbParametersParams);
+            if (cmdcount == 0)
+            {
+                throw new BusinessException("x0000006");
+            }
+        }
+
+        #endregion  删除一条数据
+        #region  得到一个对象实体 ITB_Hero_Inst_EquipDAL 成员
+        /// <summary>
+        ///得到一个对象实体
+        /// </summary>
+        public TB_Hero_Inst_Equip GetModel(long id)
+        {
+
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(" select HIEId,HIId,HIEquitd,HIEquitPosition,Version from TB_Hero_Inst_Equip where HIEId=" + id + "");
+            Database db = DBHelper.CreateDataBase();
+            DataAccessor<TB_Hero_Inst_Equip> tAccessor = GetDataAccessor(strSql);
+            TB_Hero_Inst_Equip dfault = null;
+            return tAccessor.Execute().DefaultIfEmpty(dfault).Single<TB_Hero_Inst_Equip>();
+        }
+        #endregion  得到一个对象实体
+        #region  DeleteByWhere ITB_Hero_Inst_EquipDAL 成员
+        public void DeleteByWhere(string strWhere)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("delete TB_Hero_Inst_Equip where 1=2 ");
+            if (!string.IsNullOrEmpty(strWhere))
+            {
+                strSql.Append(" or (" + strWhere + ")");
+            }
+            else
+            {
+                return;
+            }
+            int cmdcount = this.AdoTemplate.ExecuteNonQuery(CommandType.Text, strSql.ToString());
+        }
+        #endregion  DeleteByWhere
+
+        #endregion  Model
+
+        #endregion  BasicMethod
+
+
+
+
+    }
+}

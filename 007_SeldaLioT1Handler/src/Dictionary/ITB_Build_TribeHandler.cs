@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using SeldaLio.T1.Model;
+
+namespace SeldaLio.T1.Handler.Dictionary
+{
+    /// <summary>
+    /// TB_Build_Tribe业务代码接口
+    /// </summary>
+    public interface ITB_Build_TribeHandler
+    {
+        /// <summary>
+        /// 取得TB_Build_Tribe数据
+        /// </summary>
+        /// <returns></returns>
+        IList<TB_Build_Tribe> GetAllTB_Build_Tribe();       
+    }
+}

@@ -1,0 +1,26 @@
+using SeldaLio.T1.Common;
+using SeldaLio.T1.Exception;
+using SeldaLio.T1.IBLL;
+using SeldaLio.T1.Model;
+using System.Collections.Generic;
+
+namespace SeldaLio.T1.Handler.Dictionary
+{
+    /// <summary>
+    /// TB_Pass_Reward数据字典处理实现
+    /// </summary> 
+    public class TB_Pass_RewardHandler : HandlerBase, ITB_Pass_RewardHandler
+    {
+
+        /// <summary>
+        /// 查询所有TB_Pass_Reward记录
+        /// </summary>
+        /// <returns>集合实例</returns>
+        public IList<TB_Pass_Reward> GetAllTB_Pass_Reward()
+        {
+
+            return TB_Pass_RewardBLL.GetList("with(nolock)", "");
+
+        }
+    }
+}
