@@ -63,8 +63,8 @@ namespace SeldaLio.T1.Sockets.Common
                     }
                 }
                 // Reached only when every number in that range is taken. For example, with start
-                // 100 and rooms 100 to 102, it returns 104, not 103.
-                return startID + rooms.Count + 1;
+                // 100 and rooms 100 to 102, it returns 103.
+                return startID + rooms.Count;
             }
             else
             {

@@ -41,7 +41,7 @@ namespace SeldaLio.T1.Sockets.Common
                     if (!FightTeams.ContainsKey(i))
                         return i;
                 }
-                return fightTeamStart + FightTeams.Count+1;
+                return fightTeamStart + FightTeams.Count;
             }
             else
                 return fightTeamStart;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using FluorineFx.AMF3;
 using SeldaLio.T1.Sockets.Common;
-using FluorineFx.IO;
 using System.IO;
 using SeldaLio.T1.Common;
 
@@ -268,9 +267,8 @@ namespace SeldaLio.T1.Sockets.Common
         {
             byte[] tempbash = new byte[count];
             Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, tempbash, 0, count);
-            // BitConverter.ToString produces hex pairs separated by dashes, such as "48-69",
-            // rather than decoding the text.
-            string backstr = BitConverter.ToString(tempbash, 0);
+            // Decodes the bytes as UTF-8, the encoding AddString writes.
+            string backstr = Encoding.UTF8.GetString(tempbash, 0, count);
             return backstr;
         }
         /// <summary>

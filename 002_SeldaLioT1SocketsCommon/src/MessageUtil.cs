@@ -42,12 +42,11 @@ namespace SeldaLio.T1.Sockets.Common
         {
             for (int i = 0; i < ConnSocketAsyncEventArgs.Count; i++)
             {
-                // The scan stops at the first null entry or the first entry without a token, so
-                // matches after such an entry are never found.
+                // Null entries and entries without a token are skipped.
                 if (ConnSocketAsyncEventArgs[i] == null)
-                    return null;
+                    continue;
                 if (ConnSocketAsyncEventArgs[i].UserToken == null)
-                    return null;
+                    continue;
                 AsyncUserToken aut = (AsyncUserToken)ConnSocketAsyncEventArgs[i].UserToken;
                 if (aut.id == UID)
                 {
@@ -561,9 +560,9 @@ namespace SeldaLio.T1.Sockets.Common
                 if (Type == 1)
                     messagePlayerObj["serverOperate"] = "delete";
 
-                // The key is the literal "strParentKeyName", not the value of that parameter, and
-                // ClassName is set to strParentKeyName rather than strParentClassName.
-                messagePlayerObj["strParentKeyName"] = dObject;
+                // The value goes under the key named by strParentKeyName, and ClassName is set to
+                // strParentKeyName rather than strParentClassName.
+                messagePlayerObj[strParentKeyName] = dObject;
                 messagePlayerObj["ClassName"] = strParentKeyName;
 
                 messagePlayerObjct.returnObj.Add(messagePlayerObj);

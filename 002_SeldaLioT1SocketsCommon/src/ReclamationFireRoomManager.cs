@@ -36,7 +36,7 @@ namespace SeldaLio.T1.Sockets.Common
                     if (!rooms.ContainsKey(i))
                         return i;
                 }
-                return fightTeamStart + rooms.Count + 1;
+                return fightTeamStart + rooms.Count;
             }
             else
                 return fightTeamStart;

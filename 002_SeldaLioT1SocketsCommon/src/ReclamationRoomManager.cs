@@ -85,9 +85,9 @@ namespace SeldaLio.T1.Sockets.Common
                     return i;
             }
 
-            // This is reached only when the range is full. It skips one value, so start 100 with
-            // keys 100 and 101 gives 103.
-            return start + rooms.Count + 1;
+            // This is reached only when the range is full. It gives the next value, so start 100
+            // with keys 100 and 101 gives 102.
+            return start + rooms.Count;
         }
 
         /// <summary>

@@ -45,8 +45,8 @@ namespace SeldaLio.T1.Sockets.Common
                 {
                     if (!rooms.ContainsKey(i)) return i;
                 }
-                // Every id in the range is taken; start 100 with keys 100 and 101 returns 103.
-                return FightTeamStart + rooms.Count + 1;
+                // Every id in the range is taken; start 100 with keys 100 and 101 returns 102.
+                return FightTeamStart + rooms.Count;
             }
             else return FightTeamStart;
         }

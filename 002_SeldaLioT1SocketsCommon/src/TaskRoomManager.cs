@@ -63,8 +63,8 @@ namespace SeldaLio.T1.Sockets.Common
                     if (!rooms.ContainsKey(i)) return i;
                 }
                 // Reached only when every id in that range is taken; start 100 with keys 100 and
-                // 101 returns 103, skipping 102.
-                return FightTeamStart + rooms.Count + 1;
+                // 101 returns 102.
+                return FightTeamStart + rooms.Count;
             }
             else return FightTeamStart;
         }

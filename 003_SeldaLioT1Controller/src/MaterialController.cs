@@ -63,7 +63,7 @@ namespace SeldaLio.T1.Controller
 
         public void Del(long MaterialId)
         {
-           
+            TB_MaterialBLL.DeleteById(MaterialId);
         }
 
         public void GetAllType(int ParetID)

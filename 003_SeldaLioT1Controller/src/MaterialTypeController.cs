@@ -24,11 +24,11 @@ namespace SeldaLio.T1.Controller
         /// </summary>
         /// <param name="ID"></param>
         /// <returns></returns>
-        public ActionResult List(int ID)
+        public ActionResult List(int MaterialId)
         {
-            IList<TB_Material_Type> MaterialTypeListModel = TB_Material_TypeBLL.GetList("with(nolock)", " MaterialId='" + ID + "'");
+            IList<TB_Material_Type> MaterialTypeListModel = TB_Material_TypeBLL.GetList("with(nolock)", " MaterialId='" + MaterialId + "'");
             ViewData["MaterialTypeList"] = MaterialTypeListModel;
-            ViewData["MaterialId"] = ID;
+            ViewData["MaterialId"] = MaterialId;
             return View();
         }
         /// <summary>

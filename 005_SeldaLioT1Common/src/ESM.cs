@@ -59,7 +59,6 @@ namespace SeldaLio.T1.Common
             SmtpClient smtpc = new SmtpClient();
             smtpc.DeliveryMethod = SmtpDeliveryMethod.Network;
             smtpc.Host = emailinfo.Smtp;
-            smtpc.UseDefaultCredentials = true;
             smtpc.Credentials = new System.Net.NetworkCredential(emailinfo.Username, emailinfo.Password);
             MailMessage msg = new MailMessage(emailinfo.Sysemail, toEmail);
             msg.Subject = title;

@@ -26,7 +26,7 @@ namespace SeldaLio.T1.Common
                 if (logger == null)
                 {
                     // 如果使用XML格式的配置文件，需要向主程序集或者调用程序集注册
-                    log4net.Config.XmlConfigurator.ConfigureAndWatch(new System.IO.FileInfo(AppDomain.CurrentDomain.BaseDirectory + "Log4net.config"));
+                    log4net.Config.XmlConfigurator.ConfigureAndWatch(new System.IO.FileInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log4net.config")));
                     logger = log4net.LogManager.GetLogger("Logger");
                 }
 
@@ -46,7 +46,7 @@ namespace SeldaLio.T1.Common
                 if (bugger == null)
                 {
                     // 如果使用XML格式的配置文件，需要向主程序集或者调用程序集注册
-                    log4net.Config.XmlConfigurator.ConfigureAndWatch(new System.IO.FileInfo(AppDomain.CurrentDomain.BaseDirectory + "Log4net.config"));
+                    log4net.Config.XmlConfigurator.ConfigureAndWatch(new System.IO.FileInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log4net.config")));
                     // Uses the same configuration as GetILog, but a separate logger named
                     // "Bugger".
                     bugger = log4net.LogManager.GetLogger("Bugger");

@@ -18,6 +18,7 @@ namespace SeldaLio.T1.DAL
             return EnterpriseLibraryContainer.Current.GetInstance<Database>(name);
 
         }
+        public static string GetDBName() { return ""; }
          //对于数据库系统，如果使用NULL值，在hql和nhql查询中使用参数虽然可以查出数据来，但是并不正确，为此需要在传入此赋值前先进行下处理
         public static void RebuildParameter(IDbParameters dbParameters) {
                 for(int i=0;i<dbParameters.Count;i++)

@@ -3,7 +3,6 @@ using System.Text;
 using System.Linq;
 using System.Collections.Generic;
 using Microsoft.Practices.ServiceLocation;
-using Spring.Data.Generic;
 using SeldaLio.T1.Model;
 using SeldaLio.T1.Exception;
 using System.Data.SqlClient;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Data;
 using Spring.Data.Common;
 using Spring.Data.Core;
-using Spring.Data.Generic;
 using SeldaLio.T1.IDAL;
 using SeldaLio.T1.Model;
 using SeldaLio.T1.Exception;

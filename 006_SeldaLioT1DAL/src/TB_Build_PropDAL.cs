@@ -4,14 +4,12 @@ using System.Data;
 using System.Linq;
 using Spring.Data.Common;
 using Spring.Data.Core;
-using Spring.Data.Common.Objects.Mappers;
 using System.Text;
 using SeldaLio.T1.Exception;
 using SeldaLio.T1.Model;
 using SeldaLio.T1.IDAL;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Common;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 

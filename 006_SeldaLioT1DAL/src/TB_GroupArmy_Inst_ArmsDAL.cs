@@ -4,6 +4,7 @@ namespace SeldaLio.T1.DAL
 		using System.Data;
 		using System.Text;
 		using Spring.Data.Core;
+		using Spring.Data.Common;
 		using SeldaLio.T1.Model;
 		using SeldaLio.T1.IDAL;
 		using System.Collections.Generic;

@@ -9,11 +9,10 @@ using System.Data;
 using System.Data.SqlClient;
 using Spring.Data.Core;
 using Spring.Data.Common;
-using Spring.Data.Support;
 
 namespace SeldaLio.T1.DAL
 {
-    public class TB_Hero_RankDAL : AdoDaoSupport, ITB_Hero_RankDAL
+    public partial class TB_Hero_RankDAL : AdoDaoSupport, ITB_Hero_RankDAL
     {
         static Database _DatabaseModel;
 

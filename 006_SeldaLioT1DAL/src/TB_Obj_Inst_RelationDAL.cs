@@ -5,10 +5,8 @@ using System.Linq;
 using System.Text;
 using Spring.Data.Core;
 using Spring.Data.Common;
-using Spring.Data.Support;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Collections.Generic;
-using SeldaLio.T1.Model.Attributes;
 using SeldaLio.T1.Model;
 using SeldaLio.T1.IDAL;
 

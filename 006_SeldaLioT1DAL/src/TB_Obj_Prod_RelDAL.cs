@@ -9,11 +9,10 @@ using System.Data;
 using System.Data.SqlClient;
 using Spring.Data.Core;
 using Spring.Data.Common;
-using Spring.Data.Support;
 
 namespace SeldaLio.T1.DAL
 {
-    public class TB_Obj_Prod_RelDAL : AdoDaoSupport, ITB_Obj_Prod_RelDAL
+    public partial class TB_Obj_Prod_RelDAL : AdoDaoSupport, ITB_Obj_Prod_RelDAL
     {
         static Database _DatabaseModel;
 

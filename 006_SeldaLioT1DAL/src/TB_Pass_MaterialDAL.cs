@@ -14,7 +14,7 @@ namespace SeldaLio.T1.DAL
 	/// <summary>
 	/// 游戏的关卡中的私密物品数据访问
 	/// </summary>
-	public class TB_Pass_MaterialDAL : AdoDaoSupport, ITB_Pass_MaterialDAL
+	public partial class TB_Pass_MaterialDAL : AdoDaoSupport, ITB_Pass_MaterialDAL
 	{
         /// <summary>
         /// 数据库

@@ -14,7 +14,7 @@ namespace SeldaLio.T1.DAL
 	/// <summary>
 	/// 关卡实例数据访问
 	/// </summary>
-	public class TB_Pass_Material_InstDAL : AdoDaoSupport, ITB_Pass_Material_InstDAL
+	public partial class TB_Pass_Material_InstDAL : AdoDaoSupport, ITB_Pass_Material_InstDAL
 	{
         /// <summary>
         /// 数据库

@@ -9,11 +9,10 @@ using System.Data;
 using System.Data.SqlClient;
 using Spring.Data.Core;
 using Spring.Data.Common;
-using Spring.Data.Support;
 
 namespace SeldaLio.T1.DAL
 {
-    public class TB_Pass_Part_InstDAL : AdoDaoSupport, ITB_Pass_Part_InstDAL
+    public partial class TB_Pass_Part_InstDAL : AdoDaoSupport, ITB_Pass_Part_InstDAL
     {
         static Database _DatabaseModel;
 

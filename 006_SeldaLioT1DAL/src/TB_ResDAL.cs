@@ -5,7 +5,6 @@ using System.Linq;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Spring.Data.Core;
 using Spring.Data.Common;
-using Spring.Data.Support;
 using System.Text;
 using SeldaLio.T1.IDAL;
 using SeldaLio.T1.Model;

@@ -14,7 +14,7 @@ namespace SeldaLio.T1.DAL
 	/// <summary>
 	/// 数据访问
 	/// </summary>
-	public class TB_ServerDAL : AdoDaoSupport, ITB_ServerDAL
+	public partial class TB_ServerDAL : AdoDaoSupport, ITB_ServerDAL
 	{
         /// <summary>
         /// 数据库

@@ -9,11 +9,10 @@ using System.Data;
 using System.Data.SqlClient;
 using Spring.Data.Core;
 using Spring.Data.Common;
-using Spring.Data.Support;
 
 namespace SeldaLio.T1.DAL
 {
-    public class TB_User_Build_QueueDAL : AdoDaoSupport, ITB_User_Build_QueueDAL
+    public partial class TB_User_Build_QueueDAL : AdoDaoSupport, ITB_User_Build_QueueDAL
     {
         static Database _DatabaseModel;
 

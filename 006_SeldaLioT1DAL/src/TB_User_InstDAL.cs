@@ -11,7 +11,6 @@ using SeldaLio.T1.Model;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Spring.Data.Common;
 using Spring.Data.Core;
-using Microsoft.Practices.EnterpriseLibrary.Common.Utility;
 namespace SeldaLio.T1.DAL
 { 
 	/// <summary>

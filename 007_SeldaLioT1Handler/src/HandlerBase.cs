@@ -528,9 +528,9 @@ namespace SeldaLio.T1.Handler
             {
                 if (_TB_Scene_Sel_InfoBLL == null)
                 {
-                    // This lookup uses the same object name as the scene information property,
-                    // "tb_scene_infoBLL", while requesting the selection interface type.
-                    _TB_Scene_Sel_InfoBLL = SpringHelper.GetObjectWithSpringContext<ITB_Scene_Sel_InfoBLL>("tb_scene_infoBLL");
+                    // This lookup uses the selection service's own object name, "tb_scene_sel_infoBLL",
+                    // as Pass does.
+                    _TB_Scene_Sel_InfoBLL = SpringHelper.GetObjectWithSpringContext<ITB_Scene_Sel_InfoBLL>("tb_scene_sel_infoBLL");
                 }
                 return _TB_Scene_Sel_InfoBLL;
             }

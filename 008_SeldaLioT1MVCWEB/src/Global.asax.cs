@@ -26,7 +26,7 @@ namespace SeldaLio.T1.MVCWEB
         private static log4net.ILog logger =log4net.LogManager.GetLogger("Logger");
         protected void Application_Error(object sender, EventArgs e)
         {  
-            Exception ex = Server.GetLastError();
+            System.Exception ex = Server.GetLastError();
             
             if (ex!=null)
             {

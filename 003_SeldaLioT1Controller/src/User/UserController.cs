@@ -1,6 +1,7 @@
 using System.Web;
 using System.Web.Mvc;
 using SeldaLio.T1.Handler.User;
+using Newtonsoft.Json;
 
 namespace SeldaLio.T1.Controller.User
 {
@@ -25,7 +26,7 @@ namespace SeldaLio.T1.Controller.User
         [HttpGet]
         public void Get_User_List()
         {
-            
+            Response.Write(JavaScriptConvert.SerializeObject(UserHandler.GetAllUserList()));
         }
     }
 }

@@ -181,7 +181,7 @@ namespace SeldaLio.T1.Common.Security
 		private void GenerateImage()
 		{
 			//创建一个位图对象
-            Bitmap image = new Bitmap(this.width, this.height, PixelFormat.Format64bppArgb);
+            Bitmap image = new Bitmap(this.width, this.height, PixelFormat.Format32bppArgb);
 			//从位图创建Graphics对象
 			Graphics g = Graphics.FromImage(image);
 			Rectangle r2 = new Rectangle(0, 0,width,height);	

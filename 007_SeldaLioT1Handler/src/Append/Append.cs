@@ -3,7 +3,6 @@ using SeldaLio.T1.Common;
 using SeldaLio.T1.Handler.Dictionary;
 using SeldaLio.T1.IBLL;
 using SeldaLio.T1.Model;
-using SeldaLio.T1.Common.Language;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SeldaLio.T1.Model;
-using SeldaLio.T1.Model.IBLL;
 using SeldaLio.T1.Exception;
 
 namespace SeldaLio.T1.Handler.Build

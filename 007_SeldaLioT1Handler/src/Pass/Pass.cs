@@ -554,9 +554,9 @@ namespace SeldaLio.T1.Handler.Pass
             }
             //军团
             IList<TB_Pass_Group_Type> Group_TypeList = TB_Pass_Group_TypeBLL.GetList("with(nolock)", "PassId=" + iHardID);
-            foreach (TB_Pass_Group_Type t in Group_TypeList)
+            if (Group_TypeList.Count > 0)
             {
-                CopyMaterial(Convert.ToInt32(pass.PassId), t.ID);
+                CopyMaterial(Convert.ToInt32(pass.PassId), iHardID);
             }
             //关卡剧情
             IList<TB_Pass_Part> PartList = TB_Pass_PartBLL.GetList("with(nolock)", "PassId=" + iHardID);
@@ -590,13 +590,13 @@ namespace SeldaLio.T1.Handler.Pass
 
         #region CopyJQ
         /// <summary>
-        /// Copies one cutscene and its dialogue lines. ID is the source cutscene; the copy's SIId
+        /// Copies one cutscene and its dialogue lines. ID is the source cutscene; the copy's TaskID
         /// is set to TargetID before Add.
         /// </summary>
         public void CopyJQ(int TargetID, int ID)
         {
             TB_Scene_Info Scene_Infomodel = TB_Scene_InfoBLL.GetModel(ID);
-            Scene_Infomodel.SIId = TargetID;
+            Scene_Infomodel.TaskID = TargetID;
             TB_Scene_InfoBLL.Add(Scene_Infomodel);
             //以及剧情的对话
             IList<TB_Scene_Sel_Info> Scenelist = TB_Scene_Sel_InfoBLL.GetList("with(nolock)", "SceneId=" + ID);

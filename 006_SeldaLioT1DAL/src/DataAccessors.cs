@@ -1,0 +1,90 @@
+using System.Text;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using SeldaLio.T1.Model;
+
+namespace SeldaLio.T1.DAL
+{
+    // The generated halves of the DAL classes: each reads its model from the rows of the SQL given.
+    public partial class TB_Append_GameDAL { DataAccessor<TB_Append_Game> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Append_Game>(sql.ToString()); } }
+    public partial class TB_Append_Game_InstDAL { DataAccessor<TB_Append_Game_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Append_Game_Inst>(sql.ToString()); } }
+    public partial class TB_Append_Game_ReferencesDAL { DataAccessor<TB_Append_Game_References> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Append_Game_References>(sql.ToString()); } }
+    public partial class TB_Append_Pass_RelationDAL { DataAccessor<TB_Append_Pass_Relation> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Append_Pass_Relation>(sql.ToString()); } }
+    public partial class TB_Arms_Prod_RelDAL { DataAccessor<TB_Arms_Prod_Rel> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Arms_Prod_Rel>(sql.ToString()); } }
+    public partial class TB_Arms_StrongDAL { DataAccessor<TB_Arms_Strong> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Arms_Strong>(sql.ToString()); } }
+    public partial class TB_Army_CountryDAL { DataAccessor<TB_Army_Country> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Army_Country>(sql.ToString()); } }
+    public partial class TB_Armys_TypeDAL { DataAccessor<TB_Armys_Type> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Armys_Type>(sql.ToString()); } }
+    public partial class TB_Build_ActionDAL { DataAccessor<TB_Build_Action> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Build_Action>(sql.ToString()); } }
+    public partial class TB_Build_InflDAL { DataAccessor<TB_Build_Infl> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Build_Infl>(sql.ToString()); } }
+    public partial class TB_Build_LevelDAL { DataAccessor<TB_Build_Level> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Build_Level>(sql.ToString()); } }
+    public partial class TB_Build_PropDAL { DataAccessor<TB_Build_Prop> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Build_Prop>(sql.ToString()); } }
+    public partial class TB_Build_QueueDAL { DataAccessor<TB_Build_Queue> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Build_Queue>(sql.ToString()); } }
+    public partial class TB_Build_TribeDAL { DataAccessor<TB_Build_Tribe> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Build_Tribe>(sql.ToString()); } }
+    public partial class TB_Build_TypeDAL { DataAccessor<TB_Build_Type> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Build_Type>(sql.ToString()); } }
+    public partial class TB_Build_Upgrade_ConditionDAL { DataAccessor<TB_Build_Upgrade_Condition> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Build_Upgrade_Condition>(sql.ToString()); } }
+    public partial class TB_City_LevelDAL { DataAccessor<TB_City_Level> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_City_Level>(sql.ToString()); } }
+    public partial class TB_City_PropDAL { DataAccessor<TB_City_Prop> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_City_Prop>(sql.ToString()); } }
+    public partial class TB_City_TypeDAL { DataAccessor<TB_City_Type> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_City_Type>(sql.ToString()); } }
+    public partial class TB_CountryDAL { DataAccessor<TB_Country> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Country>(sql.ToString()); } }
+    public partial class TB_Gloabal_Task_TargetDAL { DataAccessor<TB_Gloabal_Task_Target> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Gloabal_Task_Target>(sql.ToString()); } }
+    public partial class TB_GroupArms_EquipDAL { DataAccessor<TB_GroupArms_Equip> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_GroupArms_Equip>(sql.ToString()); } }
+    public partial class TB_GroupArmy_InstDAL { DataAccessor<TB_GroupArmy_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_GroupArmy_Inst>(sql.ToString()); } }
+    public partial class TB_GroupArmy_Inst_ArmsDAL { DataAccessor<TB_GroupArmy_Inst_Arms> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_GroupArmy_Inst_Arms>(sql.ToString()); } }
+    public partial class TB_HeroAttributeRecruitDAL { DataAccessor<TB_HeroAttributeRecruit> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_HeroAttributeRecruit>(sql.ToString()); } }
+    public partial class TB_HeroLevelDAL { DataAccessor<TB_HeroLevel> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_HeroLevel>(sql.ToString()); } }
+    public partial class TB_Hero_Fire_Goods_InstDAL { DataAccessor<TB_Hero_Fire_Goods_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Fire_Goods_Inst>(sql.ToString()); } }
+    public partial class TB_Hero_GeniusDAL { DataAccessor<TB_Hero_Genius> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Genius>(sql.ToString()); } }
+    public partial class TB_Hero_Genius_LevelDAL { DataAccessor<TB_Hero_Genius_Level> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Genius_Level>(sql.ToString()); } }
+    public partial class TB_Hero_InstDAL { DataAccessor<TB_Hero_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Inst>(sql.ToString()); } }
+    public partial class TB_Hero_Inst_EquipDAL { DataAccessor<TB_Hero_Inst_Equip> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Inst_Equip>(sql.ToString()); } }
+    public partial class TB_Hero_Inst_GeniusDAL { DataAccessor<TB_Hero_Inst_Genius> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Inst_Genius>(sql.ToString()); } }
+    public partial class TB_Hero_Inst_SkillDAL { DataAccessor<TB_Hero_Inst_Skill> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Inst_Skill>(sql.ToString()); } }
+    public partial class TB_Hero_Inst_SkillBox_SkillDAL { DataAccessor<TB_Hero_Inst_SkillBox_Skill> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Inst_SkillBox_Skill>(sql.ToString()); } }
+    public partial class TB_Hero_Quality_GrowthDAL { DataAccessor<TB_Hero_Quality_Growth> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Quality_Growth>(sql.ToString()); } }
+    public partial class TB_Hero_RankDAL { DataAccessor<TB_Hero_Rank> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Rank>(sql.ToString()); } }
+    public partial class TB_Hero_SkillDAL { DataAccessor<TB_Hero_Skill> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Hero_Skill>(sql.ToString()); } }
+    public partial class TB_MaterialDAL { DataAccessor<TB_Material> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Material>(sql.ToString()); } }
+    public partial class TB_Material_TypeDAL { DataAccessor<TB_Material_Type> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Material_Type>(sql.ToString()); } }
+    public partial class TB_NpcDAL { DataAccessor<TB_Npc> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Npc>(sql.ToString()); } }
+    public partial class TB_Npc_Task_OverDAL { DataAccessor<TB_Npc_Task_Over> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Npc_Task_Over>(sql.ToString()); } }
+    public partial class TB_Obj_InflDAL { DataAccessor<TB_Obj_Infl> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Infl>(sql.ToString()); } }
+    public partial class TB_Obj_InstDAL { DataAccessor<TB_Obj_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Inst>(sql.ToString()); } }
+    public partial class TB_Obj_Inst2DAL { DataAccessor<TB_Obj_Inst2> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Inst2>(sql.ToString()); } }
+    public partial class TB_Obj_Inst_RelationDAL { DataAccessor<TB_Obj_Inst_Relation> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Inst_Relation>(sql.ToString()); } }
+    public partial class TB_Obj_LevelDAL { DataAccessor<TB_Obj_Level> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Level>(sql.ToString()); } }
+    public partial class TB_Obj_Prod_RelDAL { DataAccessor<TB_Obj_Prod_Rel> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Prod_Rel>(sql.ToString()); } }
+    public partial class TB_Obj_PropDAL { DataAccessor<TB_Obj_Prop> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Prop>(sql.ToString()); } }
+    public partial class TB_Obj_SortDAL { DataAccessor<TB_Obj_Sort> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Sort>(sql.ToString()); } }
+    public partial class TB_Obj_Upgrade_ConditionDAL { DataAccessor<TB_Obj_Upgrade_Condition> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Obj_Upgrade_Condition>(sql.ToString()); } }
+    public partial class TB_PassDAL { DataAccessor<TB_Pass> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass>(sql.ToString()); } }
+    public partial class TB_Pass_Group_TypeDAL { DataAccessor<TB_Pass_Group_Type> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass_Group_Type>(sql.ToString()); } }
+    public partial class TB_Pass_HardDAL { DataAccessor<TB_Pass_Hard> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass_Hard>(sql.ToString()); } }
+    public partial class TB_Pass_InstDAL { DataAccessor<TB_Pass_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass_Inst>(sql.ToString()); } }
+    public partial class TB_Pass_MaterialDAL { DataAccessor<TB_Pass_Material> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass_Material>(sql.ToString()); } }
+    public partial class TB_Pass_Material_InstDAL { DataAccessor<TB_Pass_Material_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass_Material_Inst>(sql.ToString()); } }
+    public partial class TB_Pass_PartDAL { DataAccessor<TB_Pass_Part> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass_Part>(sql.ToString()); } }
+    public partial class TB_Pass_Part_InstDAL { DataAccessor<TB_Pass_Part_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass_Part_Inst>(sql.ToString()); } }
+    public partial class TB_Pass_RewardDAL { DataAccessor<TB_Pass_Reward> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Pass_Reward>(sql.ToString()); } }
+    public partial class TB_ResDAL { DataAccessor<TB_Res> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Res>(sql.ToString()); } }
+    public partial class TB_Scene_InfoDAL { DataAccessor<TB_Scene_Info> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Scene_Info>(sql.ToString()); } }
+    public partial class TB_Scene_Sel_InfoDAL { DataAccessor<TB_Scene_Sel_Info> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Scene_Sel_Info>(sql.ToString()); } }
+    public partial class TB_Science_TribeDAL { DataAccessor<TB_Science_Tribe> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Science_Tribe>(sql.ToString()); } }
+    public partial class TB_Science_TypeDAL { DataAccessor<TB_Science_Type> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Science_Type>(sql.ToString()); } }
+    public partial class TB_ServerDAL { DataAccessor<TB_Server> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_Server>(sql.ToString()); } }
+    public partial class TB_User_Able_ArmyDAL { DataAccessor<TB_User_Able_Army> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Able_Army>(sql.ToString()); } }
+    public partial class TB_User_Arms_Prop_InstDAL { DataAccessor<TB_User_Arms_Prop_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Arms_Prop_Inst>(sql.ToString()); } }
+    public partial class TB_User_Army_InstDAL { DataAccessor<TB_User_Army_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Army_Inst>(sql.ToString()); } }
+    public partial class TB_User_Build_QueueDAL { DataAccessor<TB_User_Build_Queue> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Build_Queue>(sql.ToString()); } }
+    public partial class TB_User_CityDAL { DataAccessor<TB_User_City> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_City>(sql.ToString()); } }
+    public partial class TB_User_City_Buld_InstDAL { DataAccessor<TB_User_City_Buld_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_City_Buld_Inst>(sql.ToString()); } }
+    public partial class TB_User_Defense_Buld_InstDAL { DataAccessor<TB_User_Defense_Buld_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Defense_Buld_Inst>(sql.ToString()); } }
+    public partial class TB_User_InstDAL { DataAccessor<TB_User_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Inst>(sql.ToString()); } }
+    public partial class TB_User_LevelDAL { DataAccessor<TB_User_Level> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Level>(sql.ToString()); } }
+    public partial class TB_User_Obj_PropDAL { DataAccessor<TB_User_Obj_Prop> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Obj_Prop>(sql.ToString()); } }
+    public partial class TB_User_Pass_InstDAL { DataAccessor<TB_User_Pass_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Pass_Inst>(sql.ToString()); } }
+    public partial class TB_User_PropDAL { DataAccessor<TB_User_Prop> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Prop>(sql.ToString()); } }
+    public partial class TB_User_QueueDAL { DataAccessor<TB_User_Queue> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Queue>(sql.ToString()); } }
+    public partial class TB_User_Queue2DAL { DataAccessor<TB_User_Queue2> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Queue2>(sql.ToString()); } }
+    public partial class TB_User_Science_InstDAL { DataAccessor<TB_User_Science_Inst> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_User_Science_Inst>(sql.ToString()); } }
+    public partial class TB_War_Pass_RecordDAL { DataAccessor<TB_War_Pass_Record> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<TB_War_Pass_Record>(sql.ToString()); } }
+    public partial class T_HeroAttributeDAL { DataAccessor<T_HeroAttribute> GetDataAccessor(StringBuilder sql) { return DatabaseModel.CreateSqlStringAccessor<T_HeroAttribute>(sql.ToString()); } }
+}

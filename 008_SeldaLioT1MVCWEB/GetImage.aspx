@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="SeldaLio.T1.Common.Security.GetImage" %>

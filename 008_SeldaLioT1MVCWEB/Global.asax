@@ -1,0 +1,1 @@
+<%@ Application Inherits="SeldaLio.T1.MVCWEB.MvcApplication" Language="C#" %>

@@ -1,0 +1,29 @@
+<%@ Page Language="C#" Inherits="System.Web.Mvc.ViewPage" %>
+<%@ Import Namespace="SeldaLio.T1.Model" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head>
+    <meta http-equiv="Content-Type" content="text/html; charset=utf-8" />
+    <title>修改素材</title>
+    <style type="text/css">body, td { font-size: 12px; }</style>
+</head>
+<body>
+<%  TB_Material_Type type = (TB_Material_Type)ViewData["MaterialType"]; %>
+    <h3>修改素材</h3>
+    <form method="post" action="<%= Url.Action("Edit", "MaterialType") %>" enctype="multipart/form-data" target="hideFrame">
+        <input type="hidden" name="MIId" value="<%= type.MIId %>" />
+        <input type="hidden" name="MaterialId" value="<%= type.MaterialId %>" />
+        <input type="hidden" name="KeyV" value="<%= Html.Encode(type.KeyV) %>" />
+        <input type="hidden" name="Version" value="<%= type.Version %>" />
+        <table>
+            <tr><td>名称：</td><td><input type="text" name="MIName" value="<%= Html.Encode(type.MIName) %>" /></td></tr>
+            <tr><td>描述：</td><td><textarea name="MIDes" rows="3" cols="40"><%= Html.Encode(type.MIDes) %></textarea></td></tr>
+            <tr><td>排序：</td><td><input type="text" name="SortId" value="<%= type.SortId %>" size="6" /></td></tr>
+            <tr><td>对象编号：</td><td><input type="text" name="ObjId" value="<%= type.ObjId %>" size="6" /></td></tr>
+            <tr><td>图片：</td><td><input type="file" name="MIPic" /></td></tr>
+            <tr><td></td><td><input type="submit" value="保存" />
+                <a href="<%= Url.Action("List", "MaterialType", new { MaterialId = type.MaterialId }) %>">返回列表</a></td></tr>
+        </table>
+    </form>
+</body>
+</html>

@@ -1,0 +1,102 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using SeldaLio.T1.Exception;
+using SeldaLio.T1.IBLL;
+using SeldaLio.T1.Model;
+using Spring.Context.Support;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DataLayer.Tests
+{
+    /// <summary>
+    /// The rows of the game's tables through the BLL objects the container builds, on MariaDB
+    /// (scripts/db-setup.sh creates the database t1).
+    /// </summary>
+    public class DataLayerTests
+    {
+        static DataLayerTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "scripts/db-setup.sh"))) dir = Path.GetDirectoryName(dir);
+            Process.Start(new ProcessStartInfo("bash", "scripts/db-setup.sh") { WorkingDirectory = dir, UseShellExecute = false }).WaitForExit();
+        }
+
+        private static ITB_NpcBLL Npcs
+        {
+            get { return (ITB_NpcBLL)ContextRegistry.GetContext().GetObject("tb_npcBLL"); }
+        }
+
+        private static TB_Npc NewNpc(string name)
+        {
+            return Npcs.Add(new TB_Npc { NpcName = name, KeyV = "k" });
+        }
+
+        [Fact]
+        public void RowIsAddedReadListedUpdatedAndDeleted()
+        {
+            string name = "npc " + Guid.NewGuid().ToString("N");
+            TB_Npc added = NewNpc(name);
+            Assert.True(added.NpcId > 0);
+            Assert.Equal("TB_Npc", added.ClassName);
+
+            TB_Npc read = Npcs.GetModel(added.NpcId);
+            Assert.Equal(name, read.NpcName);
+            Assert.Equal(added.Version, read.Version);
+            Assert.Single(Npcs.GetList("with(nolock)", "NpcName='" + name + "'"));
+
+            read.NpcName = name + " 2";
+            Npcs.Update(read);
+            Assert.Equal(name + " 2", Npcs.GetModel(added.NpcId).NpcName);
+
+            Npcs.DeleteById(added.NpcId);
+            Assert.Null(Npcs.GetModel(added.NpcId));
+        }
+
+        [Fact]
+        public void MissingRowReadsAsNullAndCannotBeDeleted()
+        {
+            TB_Npc npc = NewNpc("missing");
+            Npcs.DeleteById(npc.NpcId);
+
+            Assert.Null(Npcs.GetModel(npc.NpcId));
+            Assert.Equal("x0000006", Assert.Throws<BusinessException>(() => Npcs.DeleteById(npc.NpcId)).Message);
+            Assert.Equal("x0000007", Assert.Throws<BusinessException>(() => Npcs.Update(npc)).Message);
+        }
+
+        [Fact]
+        public void UpdateReadsBackTheNewVersionAndAStaleVersionChangesNothing()
+        {
+            TB_Npc npc = NewNpc("version");
+            int? first = npc.Version;
+            TB_Npc stale = Npcs.GetModel(npc.NpcId);
+
+            npc.NpcName = "version 2";
+            Npcs.Update(npc);
+            Assert.Equal(first + 1, npc.Version);
+            Assert.Equal(npc.Version, Npcs.GetModel(npc.NpcId).Version);
+
+            stale.NpcName = "stale";
+            Npcs.Update(stale);
+            Assert.Equal("version 2", Npcs.GetModel(npc.NpcId).NpcName);
+            Npcs.DeleteById(npc.NpcId);
+        }
+
+        [Fact]
+        public void DeleteByWhereDeletesOnlyWhatTheTextSelects()
+        {
+            TB_Npc kept = NewNpc("kept");
+            TB_Npc gone = NewNpc("gone");
+
+            Npcs.DeleteByWhere("");
+            Assert.NotNull(Npcs.GetModel(kept.NpcId));
+
+            Npcs.DeleteByWhere("NpcId=" + gone.NpcId);
+            Assert.Null(Npcs.GetModel(gone.NpcId));
+            Assert.NotNull(Npcs.GetModel(kept.NpcId));
+            Npcs.DeleteById(kept.NpcId);
+        }
+    }
+}
