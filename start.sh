@@ -28,7 +28,7 @@ mkdir -p "$RUN"
 bash "$ROOT/scripts/db-setup.sh" || { echo "database setup failed" >&2; exit 1; }
 
 if [ ! -f "$SITE/bin/SeldaLio.T1.MVCWEB.dll" ]; then
-    dotnet build "$SITE/SeldaLio.T1.MVCWEB.csproj" -nologo -v q || { echo "build failed" >&2; exit 1; }
+    dotnet build "$SITE/SeldaLio.T1.MVCWEB.csproj" -nologo -v q -clp:ErrorsOnly || { echo "build failed" >&2; exit 1; }
 fi
 
 export MONO_IOMAP=all

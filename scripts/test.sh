@@ -3,7 +3,7 @@
 set -u
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
-dotnet build Backend.sln -nologo -v q 2>&1 | grep -E "error|Build succeeded" | sort -u
+dotnet build Backend.slnx -nologo -v q 2>&1 | grep -E "error|Build succeeded" | sort -u
 [ "${PIPESTATUS[0]}" -eq 0 ] || { echo "0 passed, 1 failed"; exit 1; }
 bash start.sh || { echo "0 passed, 1 failed"; exit 1; }
 passed=0; failed=0

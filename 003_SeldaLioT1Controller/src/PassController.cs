@@ -778,7 +778,7 @@ namespace SeldaLio.T1.Controller
                 IList<TB_Pass_Hard> list10 = this.TB_Pass_HardBLL.GetList("with(nolock)", str3);
                 foreach (TB_Pass_Hard hard in list10)
                 {
-                    this.PassHandler.CopyHard(Pass_Relation.AGId.Value, Pass.PassId, hard.PHId);
+                    this.PassHandler.CopyHard(Pass.PassId, Pass_Relation.RelationID, hard.PHId);
                 }
             }
             else if (str2 == "3")
@@ -830,9 +830,9 @@ namespace SeldaLio.T1.Controller
             if (str != "")
             {
                 str = ToIdList(str.Substring(1, str.Length - 1));
-                // A removed step deletes the targets whose id is in the list and whose TaskOrNpc
+                // A removed step deletes the targets whose TaskID is in the list and whose TaskOrNpc
                 // is '5', and then the step rows themselves.
-                this.TB_Gloabal_Task_TargetBLL.DeleteByWhere("id in(" + str + ") AND TaskOrNpc='5'");
+                this.TB_Gloabal_Task_TargetBLL.DeleteByWhere("TaskID in(" + str + ") AND TaskOrNpc='5'");
                 this.TB_Pass_PartBLL.DeleteByWhere("PPId in(" + str + ")");
             }
             string[] strArray = WEBRequest.GetString("HTJName").Split(new char[] { ',' });
@@ -1153,7 +1153,7 @@ namespace SeldaLio.T1.Controller
                         }
                         // A new scene of type "2" is created only when a picture is uploaded with
                         // it. Without a picture, the row and its choices are skipped.
-                        if (((str2 != "2") || (Request.Files["PicJQURL" + i] == null)) || (Request.Files["PicJQURL" + i].FileName == ""))
+                        if ((str2 == "2") && ((Request.Files["PicJQURL" + i] == null) || (Request.Files["PicJQURL" + i].FileName == "")))
                         {
                             continue;
                         }

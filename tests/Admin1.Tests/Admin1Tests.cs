@@ -46,12 +46,35 @@ namespace Admin1.Tests
         [Theory]
         [InlineData("Index/Top", "name=\"ServerID\" value=\"local\"")]
         [InlineData("Index/ServerList", "name=\"ServerID\" value=\"local\"")]
-        [InlineData("Index/Left", "副本管理")]
         [InlineData("Index/LeftButton", "/Index/Left_Sucai")]
         [InlineData("Index/BlankRight", "欢迎")]
         public void MenuPagesAnswer(string path, string content)
         {
             Assert.Contains(content, Site.Get(path));
+        }
+
+        [Fact]
+        public void LeftMenuShowsAppendGamesWithTheirPasses()
+        {
+            var games = (ITB_Append_GameBLL)ContextRegistry.GetContext().GetObject("tb_append_gameBLL");
+            var relations = (ITB_Append_Pass_RelationBLL)ContextRegistry.GetContext().GetObject("tb_append_pass_relationBLL");
+            var passes = (ITB_PassBLL)ContextRegistry.GetContext().GetObject("tb_passBLL");
+            TB_Append_Game game = games.Add(new TB_Append_Game { AGName = NewName("副本") });
+            TB_Append_Pass_Relation relation = relations.Add(new TB_Append_Pass_Relation { AGId = game.AGId, PassName = NewName("关卡") });
+            TB_Pass pass = passes.Add(new TB_Pass { AGId = game.AGId, RelationID = relation.RelationID });
+            try
+            {
+                string page = Site.Get("Index/Left");
+                Assert.Contains(game.AGName, page);
+                Assert.Contains(relation.PassName, page);
+                Assert.Contains("/Pass/Edit/" + pass.PassId, page);
+            }
+            finally
+            {
+                passes.DeleteById(pass.PassId);
+                relations.DeleteById(relation.RelationID);
+                games.DeleteById(game.AGId);
+            }
         }
 
         [Theory]
@@ -167,7 +190,7 @@ namespace Admin1.Tests
             try
             {
                 Assert.Contains("value=\"" + name + "\"", Site.Get("MaterialType/Edit?MaterialId=" + row.MIId));
-                string script = Site.PostFile("MaterialType/Edit", "MIPic", "b.png", "MIId", row.MIId.ToString(), "MaterialId", "78", "MIName", name + "2", "MIDes", "y", "SortId", "3", "ObjId", "");
+                string script = Site.PostFile("MaterialType/Edit", "MIPic", "b.png", "MIId", row.MIId.ToString(), "MaterialId", "78", "KeyV", "", "Version", row.Version.ToString(), "MIName", name + "2", "MIDes", "y", "SortId", "3", "ObjId", "");
                 Assert.Contains("parent.MsgBox('数据修改成功！','/MaterialType/List?MaterialId=78')", script);
                 Assert.Equal(name + "2", MaterialTypes.GetModel(row.MIId).MIName);
                 Assert.True(File.Exists(Picture("MaterialType", row.MIId)));

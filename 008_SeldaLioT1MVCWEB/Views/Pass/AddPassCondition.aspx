@@ -26,7 +26,10 @@
             var del = document.getElementById("DelGroupID");
             del.value = del.value + "," + id;
             var inputs = block.getElementsByTagName("input");
-            for (var i = 0; i < inputs.length; i++) inputs[i].disabled = true;
+            for (var i = 0; i < inputs.length; i++) {
+                if (inputs[i].name == "TJZID") inputs[i].value = "";
+                else inputs[i].disabled = true;
+            }
             var selects = block.getElementsByTagName("select");
             for (var j = 0; j < selects.length; j++) selects[j].disabled = true;
             block.style.display = "none";
