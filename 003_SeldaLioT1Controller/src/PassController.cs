@@ -387,7 +387,7 @@ namespace SeldaLio.T1.Controller
             // matches. Zero or a missing value deletes the matching rows.
             if (num > 0)
             {
-                IList<TB_Pass_Reward> list2 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='2' and SortId='1' and ObjAttId='11'");
+                IList<TB_Pass_Reward> list2 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='2' and SortId='1' and ObjAttId='11' and TypeID=" + Pass.PassId);
                 if (list2.Count > 0)
                 {
                     TB_Pass_Reward item = list2[0];
@@ -411,12 +411,12 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='2' and SortId='1' and ObjAttId='11'");
+                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='2' and SortId='1' and ObjAttId='11' and TypeID=" + Pass.PassId);
             }
             int num2 = WEBRequest.GetInt("JCGX", 0);
             if (num2 > 0)
             {
-                IList<TB_Pass_Reward> list3 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='2' and SortId='1' and ObjAttId='13'");
+                IList<TB_Pass_Reward> list3 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='2' and SortId='1' and ObjAttId='13' and TypeID=" + Pass.PassId);
                 if (list3.Count > 0)
                 {
                     TB_Pass_Reward reward3 = list3[0];
@@ -440,7 +440,7 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='2' and SortId='1' and ObjAttId='13'");
+                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='2' and SortId='1' and ObjAttId='13' and TypeID=" + Pass.PassId);
             }
             string[] strArray = null;
             string[] strArray2 = null;
@@ -486,7 +486,7 @@ namespace SeldaLio.T1.Controller
             num = WEBRequest.GetInt("AZG", 0);
             if (num > 0)
             {
-                IList<TB_Pass_Reward> list4 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='4' and SortId='1' and ObjAttId='11'");
+                IList<TB_Pass_Reward> list4 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='4' and SortId='1' and ObjAttId='11' and TypeID=" + Pass.PassId);
                 if (list4.Count > 0)
                 {
                     TB_Pass_Reward reward7 = list4[0];
@@ -510,12 +510,12 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='4' and SortId='1' and ObjAttId='11'");
+                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='4' and SortId='1' and ObjAttId='11' and TypeID=" + Pass.PassId);
             }
             num2 = WEBRequest.GetInt("AGX", 0);
             if (num2 > 0)
             {
-                IList<TB_Pass_Reward> list5 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='4' and SortId='1' and ObjAttId='13'");
+                IList<TB_Pass_Reward> list5 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='4' and SortId='1' and ObjAttId='13' and TypeID=" + Pass.PassId);
                 if (list5.Count > 0)
                 {
                     TB_Pass_Reward reward9 = list5[0];
@@ -539,7 +539,7 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='4' and SortId='1' and ObjAttId='13'");
+                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='4' and SortId='1' and ObjAttId='13' and TypeID=" + Pass.PassId);
             }
             if ((Request.Form["AJL"] != null) && (Request.Form["AJLNum"] != null))
             {
@@ -580,7 +580,7 @@ namespace SeldaLio.T1.Controller
             num = WEBRequest.GetInt("SSZG", 0);
             if (num > 0)
             {
-                IList<TB_Pass_Reward> list6 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='5' and SortId='1' and ObjAttId='11'");
+                IList<TB_Pass_Reward> list6 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='5' and SortId='1' and ObjAttId='11' and TypeID=" + Pass.PassId);
                 if (list6.Count > 0)
                 {
                     TB_Pass_Reward reward14 = list6[0];
@@ -604,12 +604,12 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='5' and SortId='1' and ObjAttId='11'");
+                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='5' and SortId='1' and ObjAttId='11' and TypeID=" + Pass.PassId);
             }
             num2 = WEBRequest.GetInt("SSGX", 0);
             if (num2 > 0)
             {
-                IList<TB_Pass_Reward> list7 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='5' and SortId='1' and ObjAttId='13'");
+                IList<TB_Pass_Reward> list7 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='5' and SortId='1' and ObjAttId='13' and TypeID=" + Pass.PassId);
                 if (list7.Count > 0)
                 {
                     TB_Pass_Reward reward16 = list7[0];
@@ -633,7 +633,7 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='5' and SortId='1' and ObjAttId='13'");
+                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='5' and SortId='1' and ObjAttId='13' and TypeID=" + Pass.PassId);
             }
             if ((Request.Form["SSJL"] != null) && (Request.Form["SSJLNum"] != null))
             {
@@ -674,7 +674,7 @@ namespace SeldaLio.T1.Controller
             num = WEBRequest.GetInt("SSSZG", 0);
             if (num > 0)
             {
-                IList<TB_Pass_Reward> list8 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='6' and SortId='1' and ObjAttId='11'");
+                IList<TB_Pass_Reward> list8 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='6' and SortId='1' and ObjAttId='11' and TypeID=" + Pass.PassId);
                 if (list8.Count > 0)
                 {
                     TB_Pass_Reward reward21 = list8[0];
@@ -698,12 +698,12 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='6' and SortId='1' and ObjAttId='11'");
+                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='6' and SortId='1' and ObjAttId='11' and TypeID=" + Pass.PassId);
             }
             num2 = WEBRequest.GetInt("SSSGX", 0);
             if (num2 > 0)
             {
-                IList<TB_Pass_Reward> list9 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='6' and SortId='1' and ObjAttId='13'");
+                IList<TB_Pass_Reward> list9 = this.TB_Pass_RewardBLL.GetList("with(nolock)", " TaskOrPass='6' and SortId='1' and ObjAttId='13' and TypeID=" + Pass.PassId);
                 if (list9.Count > 0)
                 {
                     TB_Pass_Reward reward23 = list9[0];
@@ -727,7 +727,7 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='6' and SortId='1' and ObjAttId='13'");
+                this.TB_Pass_RewardBLL.DeleteByWhere(" TaskOrPass='6' and SortId='1' and ObjAttId='13' and TypeID=" + Pass.PassId);
             }
             if ((Request.Form["SSSJL"] != null) && (Request.Form["SSSJLNum"] != null))
             {
@@ -915,7 +915,7 @@ namespace SeldaLio.T1.Controller
             // deletes it.
             if (num4 > 0)
             {
-                list = this.TB_Gloabal_Task_TargetBLL.GetList("with(nolock)", "TaskOrNpc='6' AND SortId=1");
+                list = this.TB_Gloabal_Task_TargetBLL.GetList("with(nolock)", "TaskOrNpc='6' AND SortId=1 AND TaskID=" + num);
 
                 if (list.Count > 0)
                 {
@@ -942,7 +942,7 @@ namespace SeldaLio.T1.Controller
             }
             else
             {
-                this.TB_Gloabal_Task_TargetBLL.DeleteByWhere("TaskOrNpc='6' AND SortId=1");
+                this.TB_Gloabal_Task_TargetBLL.DeleteByWhere("TaskOrNpc='6' AND SortId=1 AND TaskID=" + num);
             }
             int num6 = WEBRequest.GetInt("iTJZNum", 0);
             string[] strArray4 = WEBRequest.GetString("TJZID").Split(new char[] { ',' });

@@ -65,12 +65,11 @@ namespace Handler.Tests
         }
 
         /// <summary>A type 1 condition on building type buildTypeId: action 1 at level 1 needs a building of that type.</summary>
-        static TB_Build_Upgrade_Condition NewCondition(long buildTypeId)
+        static void NewCondition(long buildTypeId)
         {
             Sorts.Add(new TB_Obj_Sort { SortName = "sort", ParentSortId = 0 });
             int sortId = Sorts.GetList("", "SortName='sort'").Max(s => s.SortId);
             Conditions.Add(new TB_Build_Upgrade_Condition { BuildActionId = 1, BuildTypeID = buildTypeId, BuildLevel = 1, JudgeSortId = sortId, JudgeObjId = buildTypeId, JudgeType = "A" });
-            return Conditions.GetList("", "BuildTypeID=" + buildTypeId).Single();
         }
 
         static void DeleteCondition(long buildTypeId)
@@ -85,8 +84,8 @@ namespace Handler.Tests
             ITB_City_LevelBLL cityLevels = Get<ITB_City_LevelBLL>("tb_city_levelBLL");
             ITB_Build_TribeBLL tribes = Get<ITB_Build_TribeBLL>("tb_build_tribeBLL");
             int country = new Random().Next(100000, 900000);
-            foreach (int op in new[] { 1, 2, 3, 4, 5, 6, 14, 15, 16, 17, 18, 19, 20 })
-                cityLevels.Add(new TB_City_Level { CityTypeID = 1, CityLevel = 1, OPId = op, OPValue = 1000 + op });
+            string levelIds = string.Join(",", new[] { 1, 2, 3, 4, 5, 6, 14, 15, 16, 17, 18, 19, 20 }
+                .Select(op => cityLevels.Add(new TB_City_Level { CityTypeID = 1, CityLevel = 1, OPId = op, OPValue = 1000 + op }).OLId));
             long buildType = NewBuildType(true, 32, 40, 33, 50, 3, 60, 34, 70);
             tribes.Add(new TB_Build_Tribe { CountryId = country, BuildTypeID = buildType });
             TB_User_Inst user = null;
@@ -105,7 +104,7 @@ namespace Handler.Tests
                 if (user != null) DeleteUser(user.UID);
                 tribes.DeleteByWhere("CountryId=" + country);
                 DeleteBuildType(buildType);
-                cityLevels.DeleteByWhere("CityTypeID=1 and CityLevel=1");
+                cityLevels.DeleteByWhere("OLId in(" + levelIds + ")");
             }
         }
 

@@ -25,6 +25,22 @@
     <script type="text/javascript">
         function Save(type) { document.getElementById("BtnType").value = type; document.getElementById("AppendForm").submit(); }
     </script>
+    <script type="text/javascript">
+        // 按素材编号取该素材下的地图（MaterialType/GetList），保留当前选中的地图
+        function LoadMap() {
+            var sel = document.getElementById("MIId"), cur = sel.value, xhr = new XMLHttpRequest();
+            xhr.open("GET", "<%= Url.Action("GetList", "MaterialType") %>?gameId=" + document.getElementById("MaterialID").value, true);
+            xhr.onreadystatechange = function () {
+                if (xhr.readyState != 4 || xhr.status != 200) return;
+                var list = JSON.parse(xhr.responseText);
+                if (!list.length) return;
+                sel.options.length = 0;
+                for (var i = 0; i < list.length; i++) sel.options.add(new Option(list[i].text, list[i].id, false, list[i].id == cur));
+            };
+            xhr.send(null);
+        }
+        window.onload = LoadMap;
+    </script>
 </head>
 <body>
     <h3>编辑副本类型</h3>
@@ -34,7 +50,7 @@
     <table>
         <tr><td>副本名称</td><td><input type="text" name="AGName" value="<%= Html.Encode(model.AGName) %>" /></td></tr>
         <tr><td>可攻击次数</td><td><input type="text" name="AttackedCount" value="<%= model.AttackedCount %>" /></td></tr>
-        <tr><td>地图编号</td><td><input type="text" name="MIId" value="<%= model.MIId %>" /> 素材编号 <%= ViewData["MaterialID"] %></td></tr>
+        <tr><td>地图</td><td>素材编号 <input type="text" id="MaterialID" value="<%= ViewData["MaterialID"] %>" onchange="LoadMap()" /> <select id="MIId" name="MIId"><option value="<%= model.MIId %>"><%= model.MIId %></option></select></td></tr>
         <tr><td>阵营1参考位置</td><td>X <input type="text" name="AX" value="<%= px[1] %>" /> Y <input type="text" name="AY" value="<%= py[1] %>" /></td></tr>
         <tr><td>阵营2参考位置</td><td>X <input type="text" name="CX" value="<%= px[2] %>" /> Y <input type="text" name="CY" value="<%= py[2] %>" /></td></tr>
         <tr><td>阵营3参考位置</td><td>X <input type="text" name="RX" value="<%= px[3] %>" /> Y <input type="text" name="RY" value="<%= py[3] %>" /></td></tr>

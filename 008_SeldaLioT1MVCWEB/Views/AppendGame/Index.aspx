@@ -5,6 +5,21 @@
     <meta http-equiv="Content-Type" content="text/html; charset=utf-8" />
     <style type="text/css">body, td { font-size: 12px; }</style>
     <title>添加副本类型</title>
+    <script type="text/javascript">
+        // 按素材编号取该素材下的地图（MaterialType/GetList），保留当前选中的地图
+        function LoadMap() {
+            var sel = document.getElementById("MIId"), cur = sel.value, xhr = new XMLHttpRequest();
+            xhr.open("GET", "<%= Url.Action("GetList", "MaterialType") %>?gameId=" + document.getElementById("MaterialID").value, true);
+            xhr.onreadystatechange = function () {
+                if (xhr.readyState != 4 || xhr.status != 200) return;
+                var list = JSON.parse(xhr.responseText);
+                if (!list.length) return;
+                sel.options.length = 0;
+                for (var i = 0; i < list.length; i++) sel.options.add(new Option(list[i].text, list[i].id, false, list[i].id == cur));
+            };
+            xhr.send(null);
+        }
+    </script>
 </head>
 <body>
     <h3>添加副本类型</h3>
@@ -12,7 +27,7 @@
     <table>
         <tr><td>副本名称</td><td><input type="text" name="AGName" /></td></tr>
         <tr><td>可攻击次数</td><td><input type="text" name="AttackedCount" value="0" /></td></tr>
-        <tr><td>地图编号</td><td><input type="text" name="MIId" value="0" /></td></tr>
+        <tr><td>地图</td><td>素材编号 <input type="text" id="MaterialID" value="" onchange="LoadMap()" /> <select id="MIId" name="MIId"><option value="0">无</option></select></td></tr>
         <tr><td>阵营1参考位置</td><td>X <input type="text" name="AX" value="0" /> Y <input type="text" name="AY" value="0" /></td></tr>
         <tr><td>阵营2参考位置</td><td>X <input type="text" name="CX" value="0" /> Y <input type="text" name="CY" value="0" /></td></tr>
         <tr><td>阵营3参考位置</td><td>X <input type="text" name="RX" value="0" /> Y <input type="text" name="RY" value="0" /></td></tr>

@@ -11,6 +11,21 @@
     <meta http-equiv="Content-Type" content="text/html; charset=utf-8" />
     <style type="text/css">body, td { font-size: 12px; }</style>
     <title>添加关卡</title>
+    <script type="text/javascript">
+        // 按素材编号取该素材下的地图（MaterialType/GetList），保留当前选中的地图
+        function LoadMap() {
+            var sel = document.getElementById("MIId"), cur = sel.value, xhr = new XMLHttpRequest();
+            xhr.open("GET", "<%= Url.Action("GetList", "MaterialType") %>?gameId=" + document.getElementById("MaterialID").value, true);
+            xhr.onreadystatechange = function () {
+                if (xhr.readyState != 4 || xhr.status != 200) return;
+                var list = JSON.parse(xhr.responseText);
+                if (!list.length) return;
+                sel.options.length = 0;
+                for (var i = 0; i < list.length; i++) sel.options.add(new Option(list[i].text, list[i].id, false, list[i].id == cur));
+            };
+            xhr.send(null);
+        }
+    </script>
 </head>
 <body>
     <h3>添加关卡</h3>
@@ -27,7 +42,7 @@
             <option value="<%= hard.PHId %>"><%= Html.Encode(hard.PHName) %></option>
             <% } %>
         </select></td></tr>
-        <tr><td>地图编号</td><td><input type="text" name="MIId" value="0" /></td></tr>
+        <tr><td>地图</td><td>素材编号 <input type="text" id="MaterialID" value="" onchange="LoadMap()" /> <select id="MIId" name="MIId"><option value="0">请选择</option></select></td></tr>
         <tr><td>多人关卡</td><td><select name="IsMany"><option value="0">否</option><option value="1">是</option></select>
             人数 <input type="text" name="MinUserNum" value="1" /> - <input type="text" name="MaxUserNum" value="1" /></td></tr>
         <tr><td>分步骤</td><td><select name="IsWithPart"><option value="0">否</option><option value="1">是</option></select></td></tr>

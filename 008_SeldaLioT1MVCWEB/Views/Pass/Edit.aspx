@@ -22,6 +22,22 @@
             row.parentNode.removeChild(row);
         }
     </script>
+    <script type="text/javascript">
+        // 按素材编号取该素材下的地图（MaterialType/GetList），保留当前选中的地图
+        function LoadMap() {
+            var sel = document.getElementById("MIId"), cur = sel.value, xhr = new XMLHttpRequest();
+            xhr.open("GET", "<%= Url.Action("GetList", "MaterialType") %>?gameId=" + document.getElementById("MaterialID").value, true);
+            xhr.onreadystatechange = function () {
+                if (xhr.readyState != 4 || xhr.status != 200) return;
+                var list = JSON.parse(xhr.responseText);
+                if (!list.length) return;
+                sel.options.length = 0;
+                for (var i = 0; i < list.length; i++) sel.options.add(new Option(list[i].text, list[i].id, false, list[i].id == cur));
+            };
+            xhr.send(null);
+        }
+        window.onload = LoadMap;
+    </script>
 </head>
 <body>
     <h3>编辑关卡</h3>
@@ -41,7 +57,7 @@
             <option value="<%= hard.PHId %>"<%= hard.PHId == pass.PHId ? " selected=\"selected\"" : "" %>><%= Html.Encode(hard.PHName) %></option>
             <% } %>
         </select></td></tr>
-        <tr><td>地图编号</td><td><input type="text" name="MIId" value="<%= pass.MIId %>" /> 素材编号 <%= ViewData["MaterialID"] %></td></tr>
+        <tr><td>地图</td><td>素材编号 <input type="text" id="MaterialID" value="<%= ViewData["MaterialID"] %>" onchange="LoadMap()" /> <select id="MIId" name="MIId"><option value="<%= pass.MIId %>"><%= pass.MIId %></option></select></td></tr>
         <tr><td>多人关卡</td><td><select name="IsMany"><option value="0">否</option><option value="1"<%= pass.IsMany == "1" ? " selected=\"selected\"" : "" %>>是</option></select>
             人数 <input type="text" name="MinUserNum" value="<%= pass.MinUserNum %>" /> - <input type="text" name="MaxUserNum" value="<%= pass.MaxUserNum %>" /></td></tr>
         <tr><td>分步骤</td><td><select name="IsWithPart"><option value="0">否</option><option value="1"<%= pass.IsWithPart == "1" ? " selected=\"selected\"" : "" %>>是</option></select></td></tr>
