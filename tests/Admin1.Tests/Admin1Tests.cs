@@ -6,6 +6,7 @@ using System.Net.Http;
 using SeldaLio.T1.IBLL;
 using SeldaLio.T1.Model;
 using Spring.Context.Support;
+using TestSupport;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -165,7 +166,7 @@ namespace Admin1.Tests
         {
             string name = NewName("斧头");
             Assert.Contains("name=\"MaterialId\" value=\"77\"", Site.Get("MaterialType/Add?MaterialId=77"));
-            string script = Site.PostFile("MaterialType/Add", "MIPic", "a.png", "MaterialId", "77", "MIName", name, "MIDes", "x", "SortId", "2", "ObjId", "");
+            string script = Site.PostMultipart("MaterialType/Add", "MaterialId", "77", "MIName", name, "MIDes", "x", "SortId", "2", "ObjId", "", "@MIPic", "a.png");
             Assert.Contains("parent.MsgBox('数据添加成功！','/MaterialType/List?MaterialId=77')", script);
             TB_Material_Type row = MaterialTypes.GetList("with(nolock)", "MIName='" + name + "'").Single();
             try
@@ -190,7 +191,7 @@ namespace Admin1.Tests
             try
             {
                 Assert.Contains("value=\"" + name + "\"", Site.Get("MaterialType/Edit?MaterialId=" + row.MIId));
-                string script = Site.PostFile("MaterialType/Edit", "MIPic", "b.png", "MIId", row.MIId.ToString(), "MaterialId", "78", "KeyV", "", "Version", row.Version.ToString(), "MIName", name + "2", "MIDes", "y", "SortId", "3", "ObjId", "");
+                string script = Site.PostMultipart("MaterialType/Edit", "MIId", row.MIId.ToString(), "MaterialId", "78", "KeyV", "", "Version", row.Version.ToString(), "MIName", name + "2", "MIDes", "y", "SortId", "3", "ObjId", "", "@MIPic", "b.png");
                 Assert.Contains("parent.MsgBox('数据修改成功！','/MaterialType/List?MaterialId=78')", script);
                 Assert.Equal(name + "2", MaterialTypes.GetModel(row.MIId).MIName);
                 Assert.True(File.Exists(Picture("MaterialType", row.MIId)));
@@ -210,7 +211,7 @@ namespace Admin1.Tests
         {
             string name = NewName("村长");
             Assert.Contains("name=\"NpcPic\"", Site.Get("Npc/Add"));
-            string script = Site.PostFile("Npc/Save", "NpcPic", "n.png", "NpcName", name);
+            string script = Site.PostMultipart("Npc/Save", "NpcName", name, "@NpcPic", "n.png");
             TB_Npc row = Npcs.GetList("with(nolock)", "NpcName='" + name + "'").Single();
             try
             {
@@ -232,7 +233,7 @@ namespace Admin1.Tests
             string name = NewName("铁匠");
             TB_Npc row = Npcs.Add(new TB_Npc { NpcName = name });
             Assert.Contains("value=\"" + name + "\"", Site.Get("Npc/Edit/" + row.NpcId));
-            Site.PostFile("Npc/EditSave", "NpcPic", "", "ID", row.NpcId.ToString(), "NpcName", name + "2");
+            Site.PostMultipart("Npc/EditSave", "ID", row.NpcId.ToString(), "NpcName", name + "2", "@NpcPic", "");
             Assert.Equal(name + "2", Npcs.GetModel(row.NpcId).NpcName);
             Assert.False(File.Exists(Picture("Npc", row.NpcId)));
 

@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using SeldaLio.T1.IBLL;
 using SeldaLio.T1.Model;
 using Spring.Context.Support;
+using TestSupport;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -75,41 +75,39 @@ namespace SeldaLio.T1.Common.Tests
             return DbProviderFactories.GetFactory(ConfigurationManager.ConnectionStrings["T1"].ProviderName);
         }
 
+        static DbConnection OpenT1()
+        {
+            DbConnection conn = Factory().CreateConnection();
+            conn.ConnectionString = ConfigurationManager.ConnectionStrings["T1"].ConnectionString;
+            conn.Open();
+            return conn;
+        }
+
+        /// <summary>A command of sql on conn with the parameter @name = name.</summary>
+        static DbCommand NameCommand(DbConnection conn, string sql, string name)
+        {
+            DbCommand cmd = conn.CreateCommand();
+            cmd.CommandText = sql;
+            DbParameter p = cmd.CreateParameter();
+            p.ParameterName = "@name";
+            p.Value = name;
+            cmd.Parameters.Add(p);
+            return cmd;
+        }
+
         static List<int> AddNpcs(string name, int count)
         {
             List<int> ids = new List<int>();
-            using (DbConnection conn = Factory().CreateConnection())
-            {
-                conn.ConnectionString = ConfigurationManager.ConnectionStrings["T1"].ConnectionString;
-                conn.Open();
+            using (DbConnection conn = OpenT1())
                 for (int i = 0; i < count; i++)
-                {
-                    DbCommand cmd = conn.CreateCommand();
-                    cmd.CommandText = "insert into TB_Npc (NpcName) values (@name); select last_insert_id();";
-                    DbParameter p = cmd.CreateParameter();
-                    p.ParameterName = "@name";
-                    p.Value = name;
-                    cmd.Parameters.Add(p);
-                    ids.Add(Convert.ToInt32(cmd.ExecuteScalar()));
-                }
-            }
+                    ids.Add(Convert.ToInt32(NameCommand(conn, "insert into TB_Npc (NpcName) values (@name); select last_insert_id();", name).ExecuteScalar()));
             return ids;
         }
 
         static void DeleteNpcs(string name)
         {
-            using (DbConnection conn = Factory().CreateConnection())
-            {
-                conn.ConnectionString = ConfigurationManager.ConnectionStrings["T1"].ConnectionString;
-                conn.Open();
-                DbCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "delete from TB_Npc where NpcName = @name";
-                DbParameter p = cmd.CreateParameter();
-                p.ParameterName = "@name";
-                p.Value = name;
-                cmd.Parameters.Add(p);
-                cmd.ExecuteNonQuery();
-            }
+            using (DbConnection conn = OpenT1())
+                NameCommand(conn, "delete from TB_Npc where NpcName = @name", name).ExecuteNonQuery();
         }
 
         static int[] Page(string name, int page, out CommonPageClass pager)
@@ -124,34 +122,37 @@ namespace SeldaLio.T1.Common.Tests
             return ids.ToArray();
         }
 
-        [Fact]
-        public void CommonPageClassReadsTheFirstAndALaterPage()
+        /// <summary>Adds five NPCs of a new name, runs test with the name and their ids in order, and deletes them.</summary>
+        static void WithFiveNpcs(Action<string, List<int>> test)
         {
             string name = "page" + Guid.NewGuid().ToString("N").Substring(0, 8);
             List<int> ids = AddNpcs(name, 5);
-            try
+            try { test(name, ids); }
+            finally { DeleteNpcs(name); }
+        }
+
+        [Fact]
+        public void CommonPageClassReadsTheFirstAndALaterPage()
+        {
+            WithFiveNpcs((name, ids) =>
             {
                 CommonPageClass pager;
                 Assert.Equal(new[] { ids[0], ids[1] }, Page(name, 1, out pager));
                 Assert.Equal(5, pager.m_RecordCount);
                 Assert.Equal(3, pager.m_PageCount);
                 Assert.Equal(new[] { ids[2], ids[3] }, Page(name, 2, out pager));
-            }
-            finally { DeleteNpcs(name); }
+            });
         }
 
         [Fact]
         public void CommonPageClassPastTheLastPageReadsTheLastPage()
         {
-            string name = "page" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            List<int> ids = AddNpcs(name, 5);
-            try
+            WithFiveNpcs((name, ids) =>
             {
                 CommonPageClass pager;
                 Assert.Equal(new[] { ids[4] }, Page(name, 9, out pager));
                 Assert.Equal(3, pager.m_CurrentPage);
-            }
-            finally { DeleteNpcs(name); }
+            });
         }
 
         [Fact]

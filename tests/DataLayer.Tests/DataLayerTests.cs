@@ -1,11 +1,9 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using SeldaLio.T1.Exception;
 using SeldaLio.T1.IBLL;
 using SeldaLio.T1.Model;
-using Spring.Context.Support;
 using Xunit;
+using static TestSupport.Container;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -13,20 +11,13 @@ namespace DataLayer.Tests
 {
     /// <summary>
     /// The rows of the game's tables through the BLL objects the container builds, on MariaDB
-    /// (scripts/db-setup.sh creates the database t1).
+    /// (tests/Container.cs runs scripts/db-setup.sh, which creates the database t1, before the first object is taken).
     /// </summary>
     public class DataLayerTests
     {
-        static DataLayerTests()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "scripts/db-setup.sh"))) dir = Path.GetDirectoryName(dir);
-            Process.Start(new ProcessStartInfo("bash", "scripts/db-setup.sh") { WorkingDirectory = dir, UseShellExecute = false }).WaitForExit();
-        }
-
         private static ITB_NpcBLL Npcs
         {
-            get { return (ITB_NpcBLL)ContextRegistry.GetContext().GetObject("tb_npcBLL"); }
+            get { return Get<ITB_NpcBLL>("tb_npcBLL"); }
         }
 
         private static TB_Npc NewNpc(string name)

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using FluorineFx;
@@ -10,8 +8,8 @@ using SeldaLio.T1.Handler.Append;
 using SeldaLio.T1.Handler.Pass;
 using SeldaLio.T1.IBLL;
 using SeldaLio.T1.Model;
-using Spring.Context.Support;
 using Xunit;
+using static TestSupport.Container;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -19,22 +17,10 @@ namespace Handler.Tests
 {
     /// <summary>
     /// The Flex services (Append, Pass, the Dictionary handlers) taken from the container by their ids,
-    /// called with what a Flex movie sends, on the database t1.
+    /// called with what a Flex movie sends, on the database t1 (tests/Container.cs runs scripts/db-setup.sh first).
     /// </summary>
     public class FlexServiceTests
     {
-        static FlexServiceTests()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "scripts/db-setup.sh"))) dir = Path.GetDirectoryName(dir);
-            Process.Start(new ProcessStartInfo("bash", "scripts/db-setup.sh") { WorkingDirectory = dir, UseShellExecute = false }).WaitForExit();
-        }
-
-        internal static T Get<T>(string id)
-        {
-            return (T)ContextRegistry.GetContext().GetObject(id);
-        }
-
         static IAppend Append { get { return Get<IAppend>("AppendHandler"); } }
         static IPass Pass { get { return Get<IPass>("PassHandler"); } }
         static ITB_Append_GameBLL Games { get { return Get<ITB_Append_GameBLL>("tb_append_gameBLL"); } }

@@ -6,6 +6,7 @@ using SeldaLio.T1.Handler.User;
 using SeldaLio.T1.IBLL;
 using SeldaLio.T1.Model;
 using Xunit;
+using static TestSupport.Container;
 
 namespace Handler.Tests
 {
@@ -15,11 +16,6 @@ namespace Handler.Tests
     /// </summary>
     public class GameHandlerTests
     {
-        static T Get<T>(string id)
-        {
-            return FlexServiceTests.Get<T>(id);
-        }
-
         static IUserHandler Users { get { return Get<IUserHandler>("UserHandler"); } }
         static IBuildHandler Builds { get { return Get<IBuildHandler>("BuildHandler"); } }
         static ITB_User_InstBLL UserRows { get { return Get<ITB_User_InstBLL>("tb_user_instBLL"); } }

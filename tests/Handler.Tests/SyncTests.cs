@@ -1,39 +1,24 @@
 using System;
-using System.IO;
-using System.Linq;
-using System.Net;
 using MySqlConnector;
 using SeldaLio.T1.IBLL;
 using SeldaLio.T1.Model;
+using TestSupport;
 using Xunit;
+using static TestSupport.Container;
 
 namespace Handler.Tests
 {
     /// <summary>
-    /// Server sync from the Top frame: Index/SysUpdate on the started site (bash start.sh; port from start.conf)
+    /// Server sync from the Top frame: Index/SysUpdate on the started site (bash start.sh; tests/Site.cs)
     /// copies rows from t1 to the database of the server ServerList.config names "local" (t1_game).
     /// </summary>
     public class SyncTests
     {
         const string GameDb = "Server=127.0.0.1;Port=3306;Database=t1_game;User ID=t1;Password=t1";
 
-        static T Get<T>(string id)
-        {
-            return FlexServiceTests.Get<T>(id);
-        }
-
         static string SysUpdate(string serverId, string type, long id)
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "start.conf")))
-                dir = dir.Parent;
-            string port = File.ReadAllLines(Path.Combine(dir.FullName, "start.conf")).First(l => l.StartsWith("PORT=")).Substring(5).Trim();
-            using (WebClient client = new WebClient())
-            {
-                client.Headers[HttpRequestHeader.AcceptLanguage] = "zh-cn";
-                client.Encoding = System.Text.Encoding.UTF8;
-                return client.DownloadString("http://127.0.0.1:" + port + "/Index/SysUpdate?ServerID=" + serverId + "&SysServerType=" + type + "&SysServerID=" + id);
-            }
+            return Site.Get("Index/SysUpdate?ServerID=" + serverId + "&SysServerType=" + type + "&SysServerID=" + id);
         }
 
         /// <summary>Rows of the game server's table whose key column equals id; with delete, removes them instead.</summary>
@@ -46,6 +31,41 @@ namespace Handler.Tests
                 command.CommandText = (delete ? "DELETE FROM " : "SELECT COUNT(*) FROM ") + table + " WHERE " + key + "=@id";
                 command.Parameters.AddWithValue("@id", id);
                 return delete ? command.ExecuteNonQuery() : Convert.ToInt64(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>A row a test added to t1: its table, key column and id, and its BLL's DeleteByWhere.</summary>
+        class Row
+        {
+            public string Table, Key;
+            public long Id;
+            public Action<string> DeleteByWhere;
+
+            public Row(string table, string key, long id, Action<string> deleteByWhere)
+            {
+                Table = table; Key = key; Id = id; DeleteByWhere = deleteByWhere;
+            }
+        }
+
+        /// <summary>
+        /// Syncs type for the parent row to the server "local" and checks that the parent and the child
+        /// row under it are copied; then deletes both, the child first, from t1 and from the game server.
+        /// </summary>
+        static void AssertSyncCopiesParentWithChild(string type, Row parent, Row child)
+        {
+            try
+            {
+                SysUpdate("local", type, parent.Id);
+
+                Assert.Equal(1, InGame(parent.Table, parent.Key, parent.Id));
+                Assert.Equal(1, InGame(child.Table, child.Key, child.Id));
+            }
+            finally
+            {
+                child.DeleteByWhere(child.Key + "=" + child.Id);
+                parent.DeleteByWhere(parent.Key + "=" + parent.Id);
+                InGame(child.Table, child.Key, child.Id, true);
+                InGame(parent.Table, parent.Key, parent.Id, true);
             }
         }
 
@@ -95,20 +115,8 @@ namespace Handler.Tests
             ITB_Material_TypeBLL types = Get<ITB_Material_TypeBLL>("tb_material_typeBLL");
             TB_Material material = materials.Add(new TB_Material { MaterialName = "sync", ParentId = 0, IsMap = "0" });
             TB_Material_Type type = types.Add(new TB_Material_Type { MaterialId = material.MaterialId, MIName = "sync" });
-            try
-            {
-                SysUpdate("local", "TB_Material_Type", material.MaterialId);
-
-                Assert.Equal(1, InGame("TB_Material", "MaterialId", material.MaterialId));
-                Assert.Equal(1, InGame("TB_Material_Type", "MIId", type.MIId));
-            }
-            finally
-            {
-                types.DeleteByWhere("MIId=" + type.MIId);
-                materials.DeleteByWhere("MaterialId=" + material.MaterialId);
-                InGame("TB_Material_Type", "MIId", type.MIId, true);
-                InGame("TB_Material", "MaterialId", material.MaterialId, true);
-            }
+            AssertSyncCopiesParentWithChild("TB_Material_Type", new Row("TB_Material", "MaterialId", material.MaterialId, materials.DeleteByWhere),
+                new Row("TB_Material_Type", "MIId", type.MIId, types.DeleteByWhere));
         }
 
         [Fact]
@@ -118,20 +126,8 @@ namespace Handler.Tests
             ITB_PassBLL passes = Get<ITB_PassBLL>("tb_passBLL");
             TB_Append_Pass_Relation relation = relations.Add(new TB_Append_Pass_Relation { AGId = 0, PassName = "sync" });
             TB_Pass pass = passes.Add(new TB_Pass { RelationID = relation.RelationID, PHId = 1 });
-            try
-            {
-                SysUpdate("local", "TB_Append_Pass_Relation", relation.RelationID);
-
-                Assert.Equal(1, InGame("TB_Append_Pass_Relation", "RelationID", relation.RelationID));
-                Assert.Equal(1, InGame("TB_Pass", "PassId", pass.PassId));
-            }
-            finally
-            {
-                passes.DeleteByWhere("PassId=" + pass.PassId);
-                relations.DeleteByWhere("RelationID=" + relation.RelationID);
-                InGame("TB_Pass", "PassId", pass.PassId, true);
-                InGame("TB_Append_Pass_Relation", "RelationID", relation.RelationID, true);
-            }
+            AssertSyncCopiesParentWithChild("TB_Append_Pass_Relation", new Row("TB_Append_Pass_Relation", "RelationID", relation.RelationID, relations.DeleteByWhere),
+                new Row("TB_Pass", "PassId", pass.PassId, passes.DeleteByWhere));
         }
 
         [Fact]
@@ -141,20 +137,8 @@ namespace Handler.Tests
             ITB_Append_Pass_RelationBLL relations = Get<ITB_Append_Pass_RelationBLL>("tb_append_pass_relationBLL");
             TB_Append_Game game = games.Add(new TB_Append_Game { AGName = "sync", AGDes = "it's" });
             TB_Append_Pass_Relation relation = relations.Add(new TB_Append_Pass_Relation { AGId = game.AGId, PassName = "sync" });
-            try
-            {
-                SysUpdate("local", "TB_Append_Game", game.AGId);
-
-                Assert.Equal(1, InGame("TB_Append_Game", "AGId", game.AGId));
-                Assert.Equal(1, InGame("TB_Append_Pass_Relation", "RelationID", relation.RelationID));
-            }
-            finally
-            {
-                relations.DeleteByWhere("RelationID=" + relation.RelationID);
-                games.DeleteByWhere("AGId=" + game.AGId);
-                InGame("TB_Append_Pass_Relation", "RelationID", relation.RelationID, true);
-                InGame("TB_Append_Game", "AGId", game.AGId, true);
-            }
+            AssertSyncCopiesParentWithChild("TB_Append_Game", new Row("TB_Append_Game", "AGId", game.AGId, games.DeleteByWhere),
+                new Row("TB_Append_Pass_Relation", "RelationID", relation.RelationID, relations.DeleteByWhere));
         }
     }
 }

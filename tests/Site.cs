@@ -5,11 +5,13 @@ using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 
-namespace Admin2.Tests
+namespace TestSupport
 {
     /// <summary>
-    /// HTTP to the started site (bash start.sh); the port comes from start.conf. Fields go as a
-    /// browser posts them: name/value pairs in order, a name repeated for each row of a list.
+    /// HTTP to the started site (bash start.sh); the port comes from start.conf. Shared by the test
+    /// projects that link it (&lt;Compile Include="../Site.cs" Link="Site.cs" /&gt;). Requests carry the
+    /// Accept-Language header a browser sends; redirects are not followed. Fields go as a browser posts
+    /// them: name/value pairs in order, a name repeated for each row of a list.
     /// </summary>
     public static class Site
     {
@@ -25,19 +27,30 @@ namespace Admin2.Tests
             return dir;
         }
 
-        private static string Send(string path, HttpContent content)
+        /// <summary>Gets path, or posts content to it when content is given; cookie, when given, is sent as the Cookie header.</summary>
+        public static HttpResponseMessage Send(string path, HttpContent content = null, string cookie = null)
         {
             HttpRequestMessage request = new HttpRequestMessage(content == null ? HttpMethod.Get : HttpMethod.Post, Url + "/" + path) { Content = content };
             request.Headers.Add("Accept-Language", "zh-cn,zh;q=0.9");
-            HttpResponseMessage response = client.SendAsync(request).Result;
+            if (cookie != null) request.Headers.Add("Cookie", cookie);
+            return client.SendAsync(request).Result;
+        }
+
+        /// <summary>The body of a successful response; any other status throws with the status and the start of the error page.</summary>
+        public static string Body(HttpResponseMessage response)
+        {
             string body = response.Content.ReadAsStringAsync().Result;
-            if (!response.IsSuccessStatusCode) throw new Exception((int)response.StatusCode + " " + body.Substring(0, Math.Min(body.Length, 2000)));
+            if (!response.IsSuccessStatusCode)
+            {
+                int at = Math.Max(0, body.IndexOf("<h1>"));
+                throw new Exception((int)response.StatusCode + " " + body.Substring(at, Math.Min(body.Length - at, 2000)));
+            }
             return body;
         }
 
         public static string Get(string path)
         {
-            return Send(path, null);
+            return Body(Send(path));
         }
 
         private static IEnumerable<KeyValuePair<string, string>> Pairs(string[] pairs)
@@ -48,12 +61,13 @@ namespace Admin2.Tests
         /// <summary>Posts a plain form.</summary>
         public static string Post(string path, params string[] pairs)
         {
-            return Send(path, new FormUrlEncodedContent(Pairs(pairs)));
+            return Body(Send(path, new FormUrlEncodedContent(Pairs(pairs))));
         }
 
         /// <summary>
-        /// Posts a multipart form. A field named "@name" is a file input: its value is the file
-        /// name, and an empty name sends the empty input a browser sends when no file is chosen.
+        /// Posts a multipart form. A field named "@name" is a file input: its value is the file name
+        /// (a small picture is sent), and an empty name sends the empty input a browser sends when no
+        /// file is chosen.
         /// </summary>
         public static string PostMultipart(string path, params string[] pairs)
         {
@@ -65,12 +79,13 @@ namespace Admin2.Tests
                     content.Add(new StringContent(pair.Value), "\"" + pair.Key + "\"");
                     continue;
                 }
-                ByteArrayContent file = new ByteArrayContent(pair.Value == "" ? new byte[0] : new byte[] { 0x89, 0x50, 0x4E, 0x47 });
+                bool chosen = pair.Value != "";
+                ByteArrayContent file = new ByteArrayContent(chosen ? new byte[] { 0x89, 0x50, 0x4E, 0x47 } : new byte[0]);
                 file.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data") { Name = "\"" + pair.Key.Substring(1) + "\"", FileName = "\"" + pair.Value + "\"" };
-                file.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
+                file.Headers.ContentType = new MediaTypeHeaderValue(chosen ? "image/png" : "application/octet-stream");
                 content.Add(file);
             }
-            return Send(path, content);
+            return Body(Send(path, content));
         }
     }
 }
