@@ -69,7 +69,7 @@ nginx -c "$RUN/nginx.conf" -p "$RUN" 2>>"$RUN/nginx-error.log" || { echo "nginx 
 # The first request starts the application and compiles the views.
 URL="http://127.0.0.1:$PORT/Index/Index"
 for i in $(seq 1 180); do
-    code=$(curl -s -o /dev/null -w "%{http_code}" -H "Accept-Language: zh-cn" "$URL")
+    code=$(curl -s -o /dev/null -w "%{http_code}" -H "Accept-Language: zh-CN" "$URL")
     if [ "$code" = "200" ]; then
         echo "site started: $URL  (stop: bash start.sh stop; logs: $RUN)"
         exit 0

@@ -31,7 +31,7 @@ namespace TestSupport
         public static HttpResponseMessage Send(string path, HttpContent content = null, string cookie = null)
         {
             HttpRequestMessage request = new HttpRequestMessage(content == null ? HttpMethod.Get : HttpMethod.Post, Url + "/" + path) { Content = content };
-            request.Headers.Add("Accept-Language", "zh-cn,zh;q=0.9");
+            request.Headers.Add("Accept-Language", "zh-CN,zh;q=0.9");
             if (cookie != null) request.Headers.Add("Cookie", cookie);
             return client.SendAsync(request).Result;
         }

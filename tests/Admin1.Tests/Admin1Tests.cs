@@ -104,8 +104,8 @@ namespace Admin1.Tests
         [Fact]
         public void SetLanguageWritesTheLanguageCookie()
         {
-            HttpResponseMessage response = Site.Send("Language/SetLanguage?Culture=en-us");
-            Assert.Contains(response.Headers.GetValues("Set-Cookie"), c => c.StartsWith("Language=en-us;"));
+            HttpResponseMessage response = Site.Send("Language/SetLanguage?Culture=en-US");
+            Assert.Contains(response.Headers.GetValues("Set-Cookie"), c => c.StartsWith("Language=en-US;"));
         }
 
         [Fact]
@@ -113,16 +113,16 @@ namespace Admin1.Tests
         {
             HttpResponseMessage response = Site.Send("Language/GetLanguagePackage?PackageName=Main");
             Assert.Equal(HttpStatusCode.Found, response.StatusCode);
-            Assert.Equal("/FlexLanguagePackage/Main/zh-cn.xml", response.Headers.Location.OriginalString);
-            Assert.Contains("culture=\"zh-cn\"", Site.Get("FlexLanguagePackage/Main/zh-cn.xml"));
+            Assert.Equal("/FlexLanguagePackage/Main/zh-CN.xml", response.Headers.Location.OriginalString);
+            Assert.Contains("culture=\"zh-CN\"", Site.Get("FlexLanguagePackage/Main/zh-CN.xml"));
         }
 
         [Fact]
         public void LanguageCookieWinsOverTheAcceptLanguageHeader()
         {
-            HttpResponseMessage response = Site.Send("Language/GetLanguagePackage?PackageName=Main", null, "Language=en-us");
-            Assert.Equal("/FlexLanguagePackage/Main/en-us.xml", response.Headers.Location.OriginalString);
-            Assert.Contains("culture=\"en-us\"", Site.Get("FlexLanguagePackage/Main/en-us.xml"));
+            HttpResponseMessage response = Site.Send("Language/GetLanguagePackage?PackageName=Main", null, "Language=en-US");
+            Assert.Equal("/FlexLanguagePackage/Main/en-US.xml", response.Headers.Location.OriginalString);
+            Assert.Contains("culture=\"en-US\"", Site.Get("FlexLanguagePackage/Main/en-US.xml"));
         }
 
         [Fact]

@@ -23,8 +23,8 @@
         &nbsp;&nbsp;
         <a href="javascript:ShowSysServer();">数据同步</a>
         &nbsp;|&nbsp;
-        语言：<a href="<%= Url.Action("SetLanguage", "Language", new { Culture = "zh-cn" }) %>" target="hideFrame">中文</a>
-        <a href="<%= Url.Action("SetLanguage", "Language", new { Culture = "en-us" }) %>" target="hideFrame">English</a>
+        语言：<a href="<%= Url.Action("SetLanguage", "Language", new { Culture = "zh-CN" }) %>" target="hideFrame">中文</a>
+        <a href="<%= Url.Action("SetLanguage", "Language", new { Culture = "en-US" }) %>" target="hideFrame">English</a>
     </div>
     <div id="divSysServer" style="display:none;">
         <form id="formSysServer" method="post" action="<%= Url.Action("SysUpdate", "Index") %>" target="hideFrame">
