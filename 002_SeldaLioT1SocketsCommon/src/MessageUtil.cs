@@ -74,26 +74,11 @@ namespace SeldaLio.T1.Sockets.Common
                     Interlocked.Increment(ref iSendNum);
                     if (e != null)
                     {
-                        Socket socket;
-
-                        // The shared per-token sendBuffer is reused for every send that fits, so a
-                        // second send to the same token can overwrite bytes an earlier BeginSend
-                        // has not yet transmitted; larger payloads are sent straight from the
-                        // caller's array instead.
-                        if (e.sendBuffer.Length >= sendInfo.Length)
-                        {
-                            Buffer.BlockCopy(sendInfo, 0, e.sendBuffer, 0, sendInfo.Length);
-                            socket = e.Socket;
-                            // The socket is passed as the async state so AsynCallBack can call
-                            // EndSend on it; only sendInfo.Length bytes are sent, not the whole
-                            // buffer.
-                            socket.BeginSend(e.sendBuffer, 0, sendInfo.Length, SocketFlags.None, new AsyncCallback(AsynCallBack), socket);
-                        }
-                        else
-                        {
-                            socket = e.Socket;
-                            socket.BeginSend(sendInfo, 0, sendInfo.Length, SocketFlags.None, new AsyncCallback(AsynCallBack), socket);
-                        }
+                        // Each payload is sent from its own array, so a later send can't overwrite
+                        // bytes an earlier BeginSend has not yet transmitted. The socket is passed as
+                        // the async state so AsynCallBack can call EndSend on it.
+                        Socket socket = e.Socket;
+                        socket.BeginSend(sendInfo, 0, sendInfo.Length, SocketFlags.None, new AsyncCallback(AsynCallBack), socket);
                         // This only clears the local parameter; the caller's array is left
                         // untouched.
                         sendInfo = null;
@@ -665,8 +650,7 @@ namespace SeldaLio.T1.Sockets.Common
             {
                 foreach (var item in UserTokenList)
                 {
-                    // The same byte array goes to every session, so sessions whose sendBuffer is
-                    // too small all send from this one array at the same time.
+                    // The same byte array goes to every session; each send only reads it.
                     ProcessSend(item.Value, msg);
                 }
             }

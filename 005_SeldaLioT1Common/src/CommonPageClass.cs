@@ -128,7 +128,7 @@ namespace SeldaLio.T1.Common
             }
             else
             {
-                strSqlNoFirstPage = "Select Top " + PageSize + " " + this.strSelectFiled + " " + this.strSqlFrom + this.strSqlWhere + "  And " + this.strKeyWord + " not in(Select Top " + (PageSize * (CurrentPage - 1)) + " " + this.strKeyWord + "  " + this.strSqlFrom + " " + this.strSqlWhere + " " + this.strOrderGroupby + ") " + this.strOrderGroupby;
+                strSqlNoFirstPage = "Select Top " + PageSize + " " + this.strSelectFiled + " " + this.strSqlFrom + " " + this.strSqlWhere + "  And " + this.strKeyWord + " not in(Select Top " + (PageSize * (CurrentPage - 1)) + " " + this.strKeyWord + "  " + this.strSqlFrom + " " + this.strSqlWhere + " " + this.strOrderGroupby + ") " + this.strOrderGroupby;
             }
 
             if (CurrentPage > 1)

@@ -45,7 +45,7 @@ namespace SeldaLio.T1.DAL
         public IList<TB_GroupArms_Equip> GetList(string strLockStr, string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select GAEId,GAIId,EIId,Version from TB_GroupArms_Equip " + strLockStr);
+            strSql.Append(" select GAEId,GAIId,EIId,Version+1 as Version from TB_GroupArms_Equip " + strLockStr);
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(" where " + strWhere);
@@ -189,7 +189,7 @@ namespace SeldaLio.T1.DAL
 		public TB_GroupArms_Equip GetModel(long id)
 		{			
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append(" select GAEId,GAIId,EIId,Version from TB_GroupArms_Equip where GAEId= " + id);			
+            strSql.Append(" select GAEId,GAIId,EIId,Version+1 as Version from TB_GroupArms_Equip where GAEId= " + id);			
 			
             
 			Database database = DBHelper.CreateDataBase("");            

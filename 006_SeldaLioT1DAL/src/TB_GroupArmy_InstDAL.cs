@@ -53,7 +53,7 @@ namespace SeldaLio.T1.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select GAIId,HIId,Version from TB_GroupArmy_Inst "+strLockStr);
+            strSql.Append(" select GAIId,HIId,Version+1 as Version from TB_GroupArmy_Inst "+strLockStr);
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(" where " + strWhere);
@@ -174,7 +174,7 @@ namespace SeldaLio.T1.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select GAIId,HIId,Version from TB_GroupArmy_Inst where GAIId=" + id + "");
+            strSql.Append(" select GAIId,HIId,Version+1 as Version from TB_GroupArmy_Inst where GAIId=" + id + "");
             Database db = DBHelper.CreateDataBase();
             DataAccessor<TB_GroupArmy_Inst> tAccessor = GetDataAccessor(strSql);
             TB_GroupArmy_Inst dfault = null;

@@ -45,7 +45,7 @@ namespace SeldaLio.T1.DAL
 		public IList<TB_GroupArmy_Inst_Arms> GetList(string strLockStr,string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append(" select GAIAId,HeroId,GAIId,ATId,GAIAArmsNum,Version from TB_GroupArmy_Inst_Arms "+ strLockStr);
+			strSql.Append(" select GAIAId,HeroId,GAIId,ATId,GAIAArmsNum,Version+1 as Version from TB_GroupArmy_Inst_Arms "+ strLockStr);
 			if(!string.IsNullOrEmpty(strWhere))
 			{
 				strSql.Append(" where "+strWhere);
@@ -200,7 +200,7 @@ namespace SeldaLio.T1.DAL
 			
 			Database db = DBHelper.CreateDataBase();
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append(" select GAIAId,HeroId,GAIId,ATId,GAIAArmsNum,Version from TB_GroupArmy_Inst_Arms where GAIAId= "+ id+""  );
+			strSql.Append(" select GAIAId,HeroId,GAIId,ATId,GAIAArmsNum,Version+1 as Version from TB_GroupArmy_Inst_Arms where GAIAId= "+ id+""  );
 			var dataAccessor=GetDataAccessor(strSql);
 			var Model= (from model in dataAccessor.Execute()
                                          select model).DefaultIfEmpty(null).Single();

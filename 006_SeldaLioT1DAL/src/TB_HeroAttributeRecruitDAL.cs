@@ -45,7 +45,7 @@ namespace SeldaLio.T1.DAL
         public IList<TB_HeroAttributeRecruit> GetList(string strLockStr, string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select HACId,HAID,HAMinValue,HAMaxValue,HACRecruitMin,HACRecruitMax,Version from TB_HeroAttributeRecruit " + strLockStr);
+            strSql.Append(" select HACId,HAID,HAMinValue,HAMaxValue,HACRecruitMin,HACRecruitMax,Version+1 as Version from TB_HeroAttributeRecruit " + strLockStr);
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(" where " + strWhere);
@@ -219,7 +219,7 @@ namespace SeldaLio.T1.DAL
 		public TB_HeroAttributeRecruit GetModel(long id)
 		{			
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append(" select HACId,HAID,HAMinValue,HAMaxValue,HACRecruitMin,HACRecruitMax,Version from TB_HeroAttributeRecruit where HACId= " + id);			
+            strSql.Append(" select HACId,HAID,HAMinValue,HAMaxValue,HACRecruitMin,HACRecruitMax,Version+1 as Version from TB_HeroAttributeRecruit where HACId= " + id);			
 			
             
 			Database database = DBHelper.CreateDataBase("");            

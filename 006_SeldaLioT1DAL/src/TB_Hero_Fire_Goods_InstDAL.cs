@@ -45,7 +45,7 @@ namespace SeldaLio.T1.DAL
         public IList<TB_Hero_Fire_Goods_Inst> GetList(string strLockStr, string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select HFGIId,HFGIGoodsId,HFGISort,Version from TB_Hero_Fire_Goods_Inst " + strLockStr);
+            strSql.Append(" select HFGIId,HFGIGoodsId,HFGISort,Version+1 as Version from TB_Hero_Fire_Goods_Inst " + strLockStr);
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(" where " + strWhere);
@@ -186,7 +186,7 @@ namespace SeldaLio.T1.DAL
 		public TB_Hero_Fire_Goods_Inst GetModel(long id)
 		{			
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append(" select HFGIId,HFGIGoodsId,HFGISort,Version from TB_Hero_Fire_Goods_Inst where HFGIId= " + id);			
+            strSql.Append(" select HFGIId,HFGIGoodsId,HFGISort,Version+1 as Version from TB_Hero_Fire_Goods_Inst where HFGIId= " + id);			
 			
             
 			Database database = DBHelper.CreateDataBase("");            

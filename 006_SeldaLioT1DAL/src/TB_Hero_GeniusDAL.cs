@@ -50,7 +50,7 @@ namespace SeldaLio.T1.DAL
 		{
 			StringBuilder strSql = new StringBuilder();
 			//sql语句开头 外模式
-            strSql.Append(" select HGId,HGName,HGDes,Version from TB_Hero_Genius " + strLockStr);//内模式
+            strSql.Append(" select HGId,HGName,HGDes,Version+1 as Version from TB_Hero_Genius " + strLockStr);//内模式
 			// 查询条件
 			if ( !string.IsNullOrEmpty(strWhere) )
 			{
@@ -200,7 +200,7 @@ namespace SeldaLio.T1.DAL
 		public TB_Hero_Genius GetModel(long id)
 		{
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select HGId,HGName,HGDes,Version from TB_Hero_Genius where HGId= " + id);
+            strSql.Append(" select HGId,HGName,HGDes,Version+1 as Version from TB_Hero_Genius where HGId= " + id);
 
             Database db = DBHelper.CreateDataBase("");
             var entity = GetDataAccessor(strSql).Execute().DefaultIfEmpty(null).Single<TB_Hero_Genius>();

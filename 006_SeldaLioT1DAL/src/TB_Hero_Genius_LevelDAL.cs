@@ -39,7 +39,7 @@ namespace SeldaLio.T1.DAL
         public IList<TB_Hero_Genius_Level> GetList(string strLockStr,string strWhere)
         {
          	 StringBuilder strSql=new StringBuilder();
-             string sql = " select HGLId,HGId,HGLLevel,Version" + " from TB_Hero_Genius_Level "+strLockStr;
+             string sql = " select HGLId,HGId,HGLLevel,Version+1 as Version" + " from TB_Hero_Genius_Level "+strLockStr;
              strSql.Append(sql);
              if (!String.IsNullOrEmpty(strWhere))
              {
@@ -172,7 +172,7 @@ namespace SeldaLio.T1.DAL
         public TB_Hero_Genius_Level GetModel(long id)
         {
             StringBuilder strSql=new StringBuilder();
-            strSql.Append(" select HGLId,HGId,HGLLevel,Version" + " from TB_Hero_Genius_Level where HGLId= "+id); 
+            strSql.Append(" select HGLId,HGId,HGLLevel,Version+1 as Version" + " from TB_Hero_Genius_Level where HGLId= "+id); 
             Database database = DBHelper.CreateDataBase("");
 			DataAccessor<TB_Hero_Genius_Level> da = GetDataAccessor(strSql);
             return da.Execute().DefaultIfEmpty(null).Single();

@@ -40,7 +40,7 @@ namespace SeldaLio.T1.DAL
         public IList<TB_Hero_Inst> GetList(string strLockStr,string strWhere)
         {
             StringBuilder strSql=new StringBuilder();
-            strSql.Append(" select HIId,UID,CityID,HISex,HIName,HILevel,HIRank,HIZSCount,HIAttCount,HISkillBoxCount,HIAmmoMaxCount,HIAmmoCount,HIExp,HIState,HIFireGoodsMax,HIUserGoodsCount,HIGrowth,HICommandCount,HIMorale,HISpunk,HIFaith,HILuck,HIWit,HIAttackF,HIAttackA,HIRecovery,HIDodge,HILimitOdds,HILimitCount,HISubtractAmmo,HISubtrackSkill,HIAddLuck,Version from TB_Hero_Inst "+strLockStr);
+            strSql.Append(" select HIId,UID,CityID,HISex,HIName,HILevel,HIRank,HIZSCount,HIAttCount,HISkillBoxCount,HIAmmoMaxCount,HIAmmoCount,HIExp,HIState,HIFireGoodsMax,HIUserGoodsCount,HIGrowth,HICommandCount,HIMorale,HISpunk,HIFaith,HILuck,HIWit,HIAttackF,HIAttackA,HIRecovery,HIDodge,HILimitOdds,HILimitCount,HISubtractAmmo,HISubtrackSkill,HIAddLuck,Version+1 as Version from TB_Hero_Inst "+strLockStr);
             if(!String.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(" where "+strWhere);
@@ -494,7 +494,7 @@ namespace SeldaLio.T1.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select HIId,UID,CityID,HISex,HIName,HILevel,HIRank,HIZSCount,HIAttCount,HISkillBoxCount,HIAmmoMaxCount,HIAmmoCount,HIExp,HIState,HIFireGoodsMax,HIUserGoodsCount,HIGrowth,HICommandCount,HIMorale,HISpunk,HIFaith,HILuck,HIWit,HIAttackF,HIAttackA,HIRecovery,HIDodge,HILimitOdds,HILimitCount,HISubtractAmmo,HISubtrackSkill,HIAddLuck,Version from TB_Hero_Inst where HIId= " + id+"");
+            strSql.Append(" select HIId,UID,CityID,HISex,HIName,HILevel,HIRank,HIZSCount,HIAttCount,HISkillBoxCount,HIAmmoMaxCount,HIAmmoCount,HIExp,HIState,HIFireGoodsMax,HIUserGoodsCount,HIGrowth,HICommandCount,HIMorale,HISpunk,HIFaith,HILuck,HIWit,HIAttackF,HIAttackA,HIRecovery,HIDodge,HILimitOdds,HILimitCount,HISubtractAmmo,HISubtrackSkill,HIAddLuck,Version+1 as Version from TB_Hero_Inst where HIId= " + id+"");
             var db = DBHelper.CreateDataBase("");
             DataAccessor<TB_Hero_Inst> helper = GetDataAccessor(strSql);
             var model = helper.Execute().DefaultIfEmpty(null).Single<TB_Hero_Inst>();

@@ -53,7 +53,7 @@ namespace SeldaLio.T1.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select HIEId,HIId,HIEquitd,HIEquitPosition,Version from TB_Hero_Inst_Equip "+strLockStr);
+            strSql.Append(" select HIEId,HIId,HIEquitd,HIEquitPosition,Version+1 as Version from TB_Hero_Inst_Equip "+strLockStr);
             if (!string.IsNullOrEmpty(strWhere))
             {
                 strSql.Append(" where " + strWhere);
@@ -194,7 +194,7 @@ namespace SeldaLio.T1.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select HIEId,HIId,HIEquitd,HIEquitPosition,Version from TB_Hero_Inst_Equip where HIEId=" + id + "");
+            strSql.Append(" select HIEId,HIId,HIEquitd,HIEquitPosition,Version+1 as Version from TB_Hero_Inst_Equip where HIEId=" + id + "");
             Database db = DBHelper.CreateDataBase();
             DataAccessor<TB_Hero_Inst_Equip> tAccessor = GetDataAccessor(strSql);
             TB_Hero_Inst_Equip dfault = null;

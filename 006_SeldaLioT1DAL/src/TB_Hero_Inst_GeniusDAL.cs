@@ -39,7 +39,7 @@ namespace SeldaLio.T1.DAL
         public IList<TB_Hero_Inst_Genius> GetList(string strLockStr,string strWhere)
         {
          	 StringBuilder strSql=new StringBuilder();
-             string sql = " select HIGId,HIId,HGId,HGLevel,Version" + " from TB_Hero_Inst_Genius "+strLockStr;
+             string sql = " select HIGId,HIId,HGId,HGLevel,Version+1 as Version" + " from TB_Hero_Inst_Genius "+strLockStr;
              strSql.Append(sql);
              if (!String.IsNullOrEmpty(strWhere))
              {
@@ -182,7 +182,7 @@ namespace SeldaLio.T1.DAL
         public TB_Hero_Inst_Genius GetModel(long id)
         {
             StringBuilder strSql=new StringBuilder();
-            strSql.Append(" select HIGId,HIId,HGId,HGLevel,Version" + " from TB_Hero_Inst_Genius where HIGId= "+id); 
+            strSql.Append(" select HIGId,HIId,HGId,HGLevel,Version+1 as Version" + " from TB_Hero_Inst_Genius where HIGId= "+id); 
             Database database = DBHelper.CreateDataBase("");
 			DataAccessor<TB_Hero_Inst_Genius> da = GetDataAccessor(strSql);
             return da.Execute().DefaultIfEmpty(null).Single();

@@ -45,7 +45,7 @@ namespace SeldaLio.T1.DAL
 	        public IList<TB_Hero_Inst_SkillBox_Skill> GetList(string strLockStr, string strWhere)
 	        {
 	            StringBuilder strSql = new StringBuilder();
-	            strSql.Append(" select HISBSId,HIId,HISId,HISSort,Version from TB_Hero_Inst_SkillBox_Skill " + strLockStr);
+	            strSql.Append(" select HISBSId,HIId,HISId,HISSort,Version+1 as Version from TB_Hero_Inst_SkillBox_Skill " + strLockStr);
 	            if (!string.IsNullOrEmpty(strWhere))
 	            {
 	                    strSql.Append(" where " + strWhere);
@@ -178,7 +178,7 @@ namespace SeldaLio.T1.DAL
         {
             
             StringBuilder strSql=new StringBuilder();
-            strSql.Append(" select HISBSId,HIId,HISId,HISSort,Version from TB_Hero_Inst_SkillBox_Skill where HISBSId= " + id + "");
+            strSql.Append(" select HISBSId,HIId,HISId,HISSort,Version+1 as Version from TB_Hero_Inst_SkillBox_Skill where HISBSId= " + id + "");
             Database db = DBHelper.CreateDataBase();
  
             DataAccessor<TB_Hero_Inst_SkillBox_Skill> dataAccssor = GetDataAccessor(strSql);

@@ -36,7 +36,7 @@ namespace SeldaLio.T1.DAL
         public IList<TB_Hero_Inst_Skill> GetList(string strLockStr, string strWhere) 
         { 
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append(" select HISId,HIId,HSId,HISMustAmmo,HISNeetTIme,HISWaitTime,HISLastUseTime,HISUsedCount,Version from TB_Hero_Inst_Skill "+strLockStr);
+			strSql.Append(" select HISId,HIId,HSId,HISMustAmmo,HISNeetTIme,HISWaitTime,HISLastUseTime,HISUsedCount,Version+1 as Version from TB_Hero_Inst_Skill "+strLockStr);
 			if(!string.IsNullOrEmpty(strWhere))
 			{
 			    strSql.Append(" where "+strWhere);
@@ -209,7 +209,7 @@ namespace SeldaLio.T1.DAL
 		public  TB_Hero_Inst_Skill GetModel(long id)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append(" select HISId,HIId,HSId,HISMustAmmo,HISNeetTIme,HISWaitTime,HISLastUseTime,HISUsedCount,Version from TB_Hero_Inst_Skill where HISId= " + id + "" );
+			strSql.Append(" select HISId,HIId,HSId,HISMustAmmo,HISNeetTIme,HISWaitTime,HISLastUseTime,HISUsedCount,Version+1 as Version from TB_Hero_Inst_Skill where HISId= " + id + "" );
 			Database database = DBHelper.CreateDataBase("");
 			DataAccessor<TB_Hero_Inst_Skill> dataAccessor = GetDataAccessor(strSql);
 			var model = dataAccessor.Execute().DefaultIfEmpty(null).Single();

@@ -39,7 +39,7 @@ namespace SeldaLio.T1.DAL
         public IList<TB_Hero_Quality_Growth> GetList(string strLockStr,string strWhere)
         {
          	 StringBuilder strSql=new StringBuilder();
-             string sql = " select HQGId,HQGNum,Version" + " from TB_Hero_Quality_Growth "+strLockStr;
+             string sql = " select HQGId,HQGNum,Version+1 as Version" + " from TB_Hero_Quality_Growth "+strLockStr;
              strSql.Append(sql);
              if (!String.IsNullOrEmpty(strWhere))
              {
@@ -153,7 +153,7 @@ namespace SeldaLio.T1.DAL
         public TB_Hero_Quality_Growth GetModel(long id)
         {
             StringBuilder strSql=new StringBuilder();
-            strSql.Append(" select HQGId,HQGNum,Version" + " from TB_Hero_Quality_Growth where HQGId= "+id); 
+            strSql.Append(" select HQGId,HQGNum,Version+1 as Version" + " from TB_Hero_Quality_Growth where HQGId= "+id); 
             Database database = DBHelper.CreateDataBase("");
 			DataAccessor<TB_Hero_Quality_Growth> da = GetDataAccessor(strSql);
             return da.Execute().DefaultIfEmpty(null).Single();

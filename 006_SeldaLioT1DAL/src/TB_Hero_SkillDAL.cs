@@ -31,7 +31,7 @@ namespace SeldaLio.T1.DAL {
 		/// </summary> 
 		public IList<SeldaLio.T1.Model.TB_Hero_Skill> GetList(string strLockStr,string strWhere) {
 			StringBuilder strSql = new StringBuilder();
-			strSql.Append(" select  HSId,HSName,HSMustAmmo,HSNeetTIme,HSWaitTime,HSUseType,HSTimeOut,Version,HSAttackType,HSAttackPlan " );
+			strSql.Append(" select  HSId,HSName,HSMustAmmo,HSNeetTIme,HSWaitTime,HSUseType,HSTimeOut,Version+1 as Version,HSAttackType,HSAttackPlan " );
 			strSql.Append(" from TB_Hero_Skill "+strLockStr);
 			if(!string.IsNullOrEmpty(strWhere)) {
 				strSql.Append(" where " + strWhere);
@@ -187,7 +187,7 @@ namespace SeldaLio.T1.DAL {
 		/// </summary>
 		public SeldaLio.T1.Model.TB_Hero_Skill GetModel(long id) {
 			StringBuilder strSql = new StringBuilder();
-			strSql.Append(@" select  HSId,HSName,HSMustAmmo,HSNeetTIme,HSWaitTime,HSUseType,HSTimeOut,Version,HSAttackType,HSAttackPlan from TB_Hero_Skill where HSId= " + id);
+			strSql.Append(@" select  HSId,HSName,HSMustAmmo,HSNeetTIme,HSWaitTime,HSUseType,HSTimeOut,Version+1 as Version,HSAttackType,HSAttackPlan from TB_Hero_Skill where HSId= " + id);
 			Database database = DBHelper.CreateDataBase("");
 			DataAccessor<SeldaLio.T1.Model.TB_Hero_Skill>  querry = GetDataAccessor(strSql);
 			SeldaLio.T1.Model.TB_Hero_Skill model = querry.Execute().DefaultIfEmpty(defaultValue: null).Single();

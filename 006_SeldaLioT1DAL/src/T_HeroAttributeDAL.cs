@@ -36,7 +36,7 @@ namespace SeldaLio.T1.DAL
         public IList<T_HeroAttribute> GetList(string strLockStr, string strWhere) 
         { 
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append(" select HAId,HAName,HADes,HADefine,HARecritMin,HARecritMax,Version from T_HeroAttribute "+strLockStr);
+			strSql.Append(" select HAId,HAName,HADes,HADefine,HARecritMin,HARecritMax,Version+1 as Version from T_HeroAttribute "+strLockStr);
 			if(!string.IsNullOrEmpty(strWhere))
 			{
 			    strSql.Append(" where "+strWhere);
@@ -185,7 +185,7 @@ namespace SeldaLio.T1.DAL
 		public  T_HeroAttribute GetModel(long id)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append(" select HAId,HAName,HADes,HADefine,HARecritMin,HARecritMax,Version from T_HeroAttribute where HAId= " + id + "" );
+			strSql.Append(" select HAId,HAName,HADes,HADefine,HARecritMin,HARecritMax,Version+1 as Version from T_HeroAttribute where HAId= " + id + "" );
 			Database database = DBHelper.CreateDataBase("");
 			DataAccessor<T_HeroAttribute> dataAccessor = GetDataAccessor(strSql);
 			var model = dataAccessor.Execute().DefaultIfEmpty(null).Single();

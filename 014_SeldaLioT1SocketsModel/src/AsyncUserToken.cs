@@ -5,7 +5,7 @@ using System.Net.Sockets;
 namespace SeldaLio.T1.Sockets.Model
 {
     /// <summary>
-    /// 连接会话：玩家ID、Socket、发送缓冲区与未读完的接收数据
+    /// 连接会话：玩家ID、Socket与未读完的接收数据
     /// </summary>
     public class AsyncUserToken
     {
@@ -18,11 +18,6 @@ namespace SeldaLio.T1.Sockets.Model
         /// 连接的Socket
         /// </summary>
         public Socket Socket { get; set; }
-
-        /// <summary>
-        /// 发送缓冲区（由建立连接的一方分配）
-        /// </summary>
-        public byte[] sendBuffer { get; set; }
 
         /// <summary>
         /// 已收到但还不成一个完整消息的数据

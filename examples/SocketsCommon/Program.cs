@@ -23,7 +23,7 @@ namespace SocketsCommon
             var client = new TcpClient();
             client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
             NetworkStream clientStream = client.GetStream();
-            var token = new AsyncUserToken { id = 1, Socket = listener.AcceptSocket(), sendBuffer = new byte[8192] };
+            var token = new AsyncUserToken { id = 1, Socket = listener.AcceptSocket() };
             MessageUtil.UserTokenList[token.id] = token;
             Console.WriteLine("server on " + listener.LocalEndpoint + ", client connected as player 1");
 

@@ -274,14 +274,16 @@ namespace Admin2.Tests
         }
 
         [Fact]
-        public void CopyCopiesTheDifficultyWithItsRewards()
+        public void CopyCopiesTheDifficultyWithItsRewardsAndConditions()
         {
             int hard = NewHard(), target = NewHard();
             int passId = NewPass(NewGame(NewName("ag")), hard, NewMap(), NewName("pass"), "JCGX", "6");
+            Targets.Add(new TB_Gloabal_Task_Target { TaskOrNpc = "6", TaskID = passId, SortId = 1, ObjId = "0", Judge_Type = "1", Att_Val = 20 });
             TB_Pass pass = Passes.GetModel(passId);
             Assert.Equal("", Site.Post("Pass/Copy", "cmbHard_Import", passId.ToString(), "iToPassID", pass.RelationID.ToString(), "CoptHard", target.ToString()));
             TB_Pass copy = Passes.GetList("", "RelationID=" + pass.RelationID + " and PHId=" + target).Single();
             Assert.Equal(new[] { "13=6" }, RewardsOf(copy.PassId).Select(t => t.ObjAttId + "=" + t.AttVal));
+            Assert.Equal("6/1=20", Targets.GetList("", "TaskID=" + copy.PassId + " and TaskOrNpc<>'5'").Select(t => t.TaskOrNpc + "/" + t.SortId + "=" + t.Att_Val).Single());
         }
 
         [Fact]

@@ -112,7 +112,7 @@ namespace SeldaLio.T1.Common.Tests
 
         static int[] Page(string name, int page, out CommonPageClass pager)
         {
-            pager = new CommonPageClass("NpcId,NpcName", "from TB_Npc", " where NpcName = '" + name + "'", "order by NpcId", "NpcId");
+            pager = new CommonPageClass("NpcId,NpcName", "from TB_Npc", "where NpcName = '" + name + "'", "order by NpcId", "NpcId");
             pager.m_Pagesize = 2;
             pager.m_CurrentPage = page;
             DataSet ds = pager.GetDataSetObject();

@@ -76,6 +76,22 @@ namespace DataLayer.Tests
         }
 
         [Fact]
+        public void HeroRowReadBackByGetModelOrGetListIsUpdated()
+        {
+            ITB_Hero_InstBLL heroes = Get<ITB_Hero_InstBLL>("tb_hero_instBLL");
+            TB_Hero_Inst added = heroes.Add(new TB_Hero_Inst { HIName = "hero", HILevel = 1 });
+            TB_Hero_Inst read = heroes.GetModel(added.HIId);
+            Assert.Equal(added.Version, read.Version);
+            read.HILevel = 2;
+            heroes.Update(read);
+            read = heroes.GetList("", "HIId=" + added.HIId)[0];
+            read.HILevel = 3;
+            heroes.Update(read);
+            Assert.Equal(3, heroes.GetModel(added.HIId).HILevel);
+            heroes.DeleteById(added.HIId);
+        }
+
+        [Fact]
         public void DeleteByWhereDeletesOnlyWhatTheTextSelects()
         {
             TB_Npc kept = NewNpc("kept");

@@ -142,19 +142,26 @@ namespace Handler.Tests
         }
 
         [Fact]
-        public void GetMainCityAndGetAbleBuildAnswerForThePlayer()
+        public void GetMainCityAndGetAbleBuildAnswerForThePlayerAndItsCountry()
         {
-            long buildType = NewBuildType(false);
+            ITB_Build_TribeBLL tribes = Get<ITB_Build_TribeBLL>("tb_build_tribeBLL");
+            long buildType = NewBuildType(false), otherCountryType = NewBuildType(false);
+            tribes.Add(new TB_Build_Tribe { CountryId = 1, BuildTypeID = buildType });
+            tribes.Add(new TB_Build_Tribe { CountryId = 2, BuildTypeID = otherCountryType });
             TB_User_City city = NewUserWithCity(0);
             try
             {
                 Assert.Equal(city.CityID, Builds.GetMainCity(city.UID.Value).CityID);
-                Assert.Contains(Builds.GetAbleBuild(city.UID.Value), t => t.BuildTypeID == buildType);
+                IList<TB_Build_Type> able = Builds.GetAbleBuild(city.UID.Value);
+                Assert.Contains(able, t => t.BuildTypeID == buildType);
+                Assert.DoesNotContain(able, t => t.BuildTypeID == otherCountryType);
             }
             finally
             {
                 DeleteUser(city.UID.Value);
+                tribes.DeleteByWhere("BuildTypeID in(" + buildType + "," + otherCountryType + ")");
                 DeleteBuildType(buildType);
+                DeleteBuildType(otherCountryType);
             }
         }
 

@@ -217,7 +217,7 @@ namespace Sockets.Tests
             listener.Start();
             var client = new TcpClient();
             client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
-            token = new AsyncUserToken { id = playerId, Socket = listener.AcceptSocket(), sendBuffer = new byte[4096] };
+            token = new AsyncUserToken { id = playerId, Socket = listener.AcceptSocket() };
             listener.Stop();
             MessageUtil.UserTokenList[playerId] = token;
             _open.Add(client); _open.Add(token.Socket);
@@ -269,6 +269,18 @@ namespace Sockets.Tests
             int header;
             var item = ReadItem(stream, out header);
             Assert.Equal(new object[] { 6.0, "delete", "hero" }, new[] { item["id"], item["serverOperate"], item["heroList"] });
+        }
+
+        [Fact]
+        public void MessageUtil_sends_several_answers_in_a_row_to_one_player_intact()
+        {
+            AsyncUserToken token;
+            var stream = Connect(8, out token);
+            for (int i = 0; i < 5; i++)
+                MessageUtil.SendMessage(token, 13, 0, 99, "Player", "heroList", (dynamic)("hero" + i));
+            int header;
+            for (int i = 0; i < 5; i++)
+                Assert.Equal("hero" + i, ReadItem(stream, out header)["heroList"]);
         }
 
         [Fact]

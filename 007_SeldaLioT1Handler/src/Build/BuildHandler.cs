@@ -145,8 +145,7 @@ namespace SeldaLio.T1.Handler.Build
             }
             #endregion
 
-            // The full list of types is returned, not tb_build_list.
-            return TB_Build_Type_lsit;
+            return tb_build_list;
         }
 
         public IList<TB_User_City_Buld_Inst> GetCityBuildList(long cityId)

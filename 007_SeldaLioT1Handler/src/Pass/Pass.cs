@@ -545,7 +545,7 @@ namespace SeldaLio.T1.Handler.Pass
                 CopyJQ(Convert.ToInt32(pass.PassId), (int)t.SIId);
             }
             //任务目标步骤
-            IList<TB_Gloabal_Task_Target> TargetList = TB_Gloabal_Task_TargetBLL.GetList("with(nolock)", "TaskOrNpc in('2','4','5') and TaskID=" + iHardID);
+            IList<TB_Gloabal_Task_Target> TargetList = TB_Gloabal_Task_TargetBLL.GetList("with(nolock)", "TaskOrNpc in('2','4','6') and TaskID=" + iHardID);
             foreach (TB_Gloabal_Task_Target t1 in TargetList)
             {
                 TB_Gloabal_Task_Target t = t1;
