@@ -75,8 +75,8 @@ namespace SeldaLio.T1.Controller
             }
             // Stays 0 when no material type is found for the model.
             ViewData["MaterialID"] = 0;
-            // model.MIId must hold a value, or reading .Value throws.
-            TB_Material_Type Material_Type = TB_Material_TypeBLL.GetModel(model.MIId.Value);
+            // The material type is looked up only when MIId holds a value.
+            TB_Material_Type Material_Type = model.MIId.HasValue ? TB_Material_TypeBLL.GetModel(model.MIId.Value) : null;
             if (Material_Type != null) ViewData["MaterialID"] = Material_Type.MaterialId;
             ViewData["AppendType"] = model;
             ViewData["AppendMap"] = AppendMap;
