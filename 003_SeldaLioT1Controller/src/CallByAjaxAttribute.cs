@@ -33,7 +33,7 @@ namespace SeldaLio.T1.Controller
             // "true", or form field __MVCASYNCPOST is "true", ignoring case. The XOR with !IsAjax
             // flips the result when IsAjax is false.
             var isValidDger = (XHttpReq.ToLower() == "xmlhttprequest" || TestflgInRequestHeader.ToLower() == "true" || TestflgInForm.ToLower() == "true") ^ !IsAjax;
-            return isValidDger;
+            return isValidDger && string.Equals(actionName, methodInfo.Name, StringComparison.OrdinalIgnoreCase);
         }
     }
 }
