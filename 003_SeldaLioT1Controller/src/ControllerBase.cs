@@ -23,8 +23,9 @@ namespace SeldaLio.T1.Controller
         {
             HttpRequestBase Request = filterContext.HttpContext.Request;
             // Takes the first entry of the Accept-Language header; a non-empty Language cookie
-            // overrides it. The header must be present, or Split is called on null.
-            string language = Request.Headers["accept-language"].Split(",".ToCharArray())[0];
+            // overrides it. Without the header the language starts out empty.
+            string acceptLanguage = Request.Headers["accept-language"];
+            string language = acceptLanguage != null ? acceptLanguage.Split(",".ToCharArray())[0] : string.Empty;
             if (Request.Cookies["Language"] != null && Request.Cookies["Language"].Value != null && Request.Cookies["Language"].Value!="")
             {
                 language = Request.Cookies["Language"].Value;
