@@ -44,7 +44,11 @@ namespace SeldaLio.T1.BLL.Extend
                     row["ID"] = k.MaterialId;
                     row["Name"] = strSub + k.MaterialName;
                     dt.Rows.Add(row);
-                    GetTypeList(strSub, k.MaterialId);
+                    DataTable dtSub = GetTypeList(strSub + "--", k.MaterialId);
+                    foreach (DataRow subRow in dtSub.Rows)
+                    {
+                        dt.ImportRow(subRow);
+                    }
                 }
             }
             return dt;
