@@ -73,9 +73,10 @@ namespace SeldaLio.T1.Common
             }
             catch (Exception ex)
             {
-                // Needs a current HttpContext. The error text goes into the page response and
-                // false is returned.
-                System.Web.HttpContext.Current.Response.Write("send fail: " + ex.Message.ToString() + "====" + ex.ToString());
+                // Needs a current HttpContext. A short failure notice goes into the page response,
+                // the error details go to the trace log, and false is returned.
+                System.Diagnostics.Trace.TraceError("send fail: " + ex.ToString());
+                System.Web.HttpContext.Current.Response.Write("send fail");
                 return false;
             }
         }
