@@ -62,6 +62,7 @@ namespace SeldaLio.T1.DAL
 
         public static string BuildInsertValueSql(string strSql, string appendString)
         {
+            if (appendString != null) appendString = appendString.Replace("'", "''");
             if (string.IsNullOrEmpty(strSql))
             {
                 strSql = strSql + " '" + appendString + "'";
