@@ -163,7 +163,7 @@ namespace SeldaLio.T1.DAL
             }
             strUpdateSql = strUpdateSql + strUpdateColumnsSQL;
             strUpdateSql += " where AGId=@AGId    and Version+1= " + model.Version;
-            strUpdateSql += " select Version+1 as Version from TB_Append_Game where AGId=@AGId";
+            strUpdateSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Append_Game where AGId=@AGId";
             parameters.Add("AGId",SqlDbType.Int).Value=model.AGId;
             DBHelper.RebuildParameter(parameters);
             object newVersion=base.AdoTemplate.ExecuteScalar(CommandType.Text, strUpdateSql.ToString(), parameters);
