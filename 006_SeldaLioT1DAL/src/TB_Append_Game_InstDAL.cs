@@ -152,7 +152,7 @@ namespace SeldaLio.T1.DAL
             }
             strSql = strColumn + strSql;	
             strSql += string.Concat(" where AGIId=@AGIId    and Version+1= ", model.Version);
-		    strSql += " select Version+1 as Version from TB_Append_Game_Inst where AGIId=@AGIId";
+		    strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Append_Game_Inst where AGIId=@AGIId";
 				    sp.Add("AGIId", SqlDbType.BigInt).Value = model.AGIId;
                 DBHelper.RebuildParameter(sp);
 			//判断当前版本是否是最新版本
