@@ -206,7 +206,7 @@ namespace SeldaLio.T1.DAL
             // 用Version做为ID的防并发操作
             strUSql.Append("    and Version+1= " + model.Version);
             // 返回系统后台新Version 
-            strUSql.Append(" select Version+1 as Version from TB_Append_Pass_Relation where RelationID=@RelationID");
+            strUSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Append_Pass_Relation where RelationID=@RelationID");
 			parameters.Add("RelationID", SqlDbType.Int).Value = model.RelationID;
 			DBHelper.RebuildParameter(parameters);
             Object obj_Version = AdoTemplate.ExecuteScalar(System.Data.CommandType.Text, strUSql.ToString(), parameters);
