@@ -154,7 +154,7 @@ namespace SeldaLio.T1.DAL
 
                 tableUpdateValue = tableString + tableUpdateValue;
                 tableUpdateValue += " where APRId=@APRId    and Version+1= " + model.Version;
-                tableUpdateValue += " select Version+1 as Version from TB_Arms_Prod_Rel where APRId=@APRId";
+                tableUpdateValue += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Arms_Prod_Rel where APRId=@APRId";
                 
                 		dbParameter.Add("APRId" , SqlDbType.BigInt).Value = model.APRId;
                 
