@@ -169,7 +169,7 @@ namespace SeldaLio.T1.DAL
             }
             strSql = strSql + strFields;
             strSql = strSql + " where ASId=@ASId    and Version+1= " + model.Version;
-            strSql += " select Version+1 as Version from TB_Arms_Strong where ASId=@ASId";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Arms_Strong where ASId=@ASId";
 
             param.Add("ASId", SqlDbType.BigInt).Value = model.ASId;
             DBHelper.RebuildParameter(param);
