@@ -137,7 +137,7 @@ namespace SeldaLio.T1.DAL
             strSql = _strSql + strSql;
 
             strSql += " where ACId=@ACId    and Version+1= " + model.Version; ;
-            strSql += " select Version+1 as Version from TB_Army_Country where ACId=@ACId";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Army_Country where ACId=@ACId";
             parameter.Add("ACId", System.Data.SqlDbType.BigInt).Value = model.ACId;
             DBHelper.RebuildParameter(parameter);
             obj = AdoTemplate.ExecuteScalar(System.Data.CommandType.Text, strSql.ToString(), parameter);
