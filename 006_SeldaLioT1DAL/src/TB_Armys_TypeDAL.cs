@@ -211,7 +211,7 @@ namespace SeldaLio.T1.DAL
             }
             strSql = strSql + strFields;
             strSql = strSql + " where ATId=@ATId    and Version+1= " + model.Version;
-            strSql += " select Version+1 as Version from TB_Armys_Type where ATId=@ATId";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Armys_Type where ATId=@ATId";
 
             param.Add("ATId", SqlDbType.Int).Value = model.ATId;
             DBHelper.RebuildParameter(param);
