@@ -194,7 +194,7 @@ namespace SeldaLio.T1.DAL
 
                 tableUpdateValue = tableString + tableUpdateValue;
                 tableUpdateValue += " where OIId=@OIId    and Version+1= " + model.Version;
-                tableUpdateValue += " select Version+1 as Version from TB_Build_Infl where OIId=@OIId";
+                tableUpdateValue += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Build_Infl where OIId=@OIId";
                 
                 		dbParameter.Add("OIId" , SqlDbType.Int).Value = model.OIId;
                 
