@@ -162,7 +162,7 @@ namespace SeldaLio.T1.DAL
 
             commonStrSql = strSql + commonStrSql;
 			commonStrSql+=" where OLId=@OLId    and Version+1= "+ model.Version;
-		    commonStrSql += " select Version+1 as Version from TB_Build_Level where OLId=@OLId";
+		    commonStrSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Build_Level where OLId=@OLId";
 
 			iDbParameters.Add("OLId",SqlDbType.Int).Value = model.OLId ;
             DBHelper.RebuildParameter(iDbParameters);
