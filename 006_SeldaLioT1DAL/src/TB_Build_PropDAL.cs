@@ -203,7 +203,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(strWhere);
             strSql.Append(" where OPId=@OPId " +
                             "   and Version+1= " + model.Version + "");
-            strSql.Append(" select Version+1 as Version from TB_Build_Prop where OPId=@OPId");
+            strSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Build_Prop where OPId=@OPId");
             dbparameters.Add("OPId", SqlDbType.Int).Value = model.OPId;
             DBHelper.RebuildParameter(dbparameters);
 
