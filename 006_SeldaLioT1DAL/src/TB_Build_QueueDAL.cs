@@ -160,7 +160,7 @@ namespace SeldaLio.T1.DAL
 
             commonStrSql = strSql + commonStrSql;
 			commonStrSql+=" where QueueID=@QueueID    and Version+1= "+ model.Version;
-		    commonStrSql += " select Version+1 as Version from TB_Build_Queue where QueueID=@QueueID";
+		    commonStrSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Build_Queue where QueueID=@QueueID";
 
 			iDbParameters.Add("QueueID",SqlDbType.BigInt).Value = model.QueueID ;
             DBHelper.RebuildParameter(iDbParameters);
