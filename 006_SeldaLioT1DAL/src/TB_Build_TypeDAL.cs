@@ -136,6 +136,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(sqlColums);
             strSql.Append(" )");
             strSql.Append(" values (" + sqlValues + ") ");
+            strSql.Append(" select @@Identity ");
             string updateValues = "";
             if (string.IsNullOrEmpty(updateValues)) {
                 updateValues += " select ClassName as ClassName";
@@ -143,11 +144,14 @@ namespace SeldaLio.T1.DAL
                 updateValues+= " , ClassName as ClassName";
             }
             DBHelper.RebuildParameter(dbParams);
-            int result = AdoTemplate.ExecuteNonQuery(CommandType.Text, strSql.ToString(), dbParams);
-            if (result == 0)
+            object result = AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), dbParams);
+            if (result == null || result == DBNull.Value)
             {
                 throw new BusinessException("x0000007");
             }
+            TB_Build_Type saved = GetModel(Convert.ToInt64(result));
+            model.BuildTypeID = saved.BuildTypeID;
+            model.ClassName = saved.ClassName;
             return model;
 		}
 		/// <summary>
