@@ -152,7 +152,7 @@ namespace SeldaLio.T1.DAL
 			strSql="Update TB_City_Level set "+colomnsSql;
 			strSql+=" where OLId=@OLId ";
 			strSql+="   and Version+1= "+model.Version;
-			string strReturn=" select Version+1 as Version from TB_City_Level where OLId=@OLId";
+			string strReturn=" if @@ROWCOUNT>0 select Version+1 as Version from TB_City_Level where OLId=@OLId";
 			strSql+=strReturn;
 			parameters.Add("OLId",SqlDbType.Int).Value=model.OLId;
 			DBHelper.RebuildParameter(parameters);
