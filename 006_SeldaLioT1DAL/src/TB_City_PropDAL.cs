@@ -185,7 +185,7 @@ namespace SeldaLio.T1.DAL
 
             commonStrSql = strSql + commonStrSql;
 			commonStrSql+=" where OPId=@OPId    and Version+1= "+ model.Version;
-		    commonStrSql += " select Version+1 as Version from TB_City_Prop where OPId=@OPId";
+		    commonStrSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_City_Prop where OPId=@OPId";
 
 			iDbParameters.Add("OPId",SqlDbType.Int).Value = model.OPId ;
             DBHelper.RebuildParameter(iDbParameters);
