@@ -88,13 +88,15 @@ namespace SeldaLio.T1.DAL
             strSql.Append(fieldsql);
             strSql.Append(" )");
             strSql.Append(" values (" + valuesql + ") ");
+            strSql.Append(" select @@Identity ");
 
             DBHelper.RebuildParameter(DataParameters);
-            int effectCount = this.AdoTemplate.ExecuteNonQuery(CommandType.Text, strSql.ToString(), DataParameters);
-            if (effectCount == 0)
+            object newId = this.AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), DataParameters);
+            if (newId == null || newId == DBNull.Value)
             {
                 throw new BusinessException("x0000007");
             }
+            model.CityTypeID = Convert.ToInt64(newId);
             return model;
         }
 
