@@ -206,7 +206,7 @@ namespace SeldaLio.T1.DAL
             //此处先加一个update
             tempStr = StrSql + tempStr;
             tempStr += " where ID=@ID    and Version+1= " + model.Version;
-            tempStr += " select Version+1 as Version from TB_Gloabal_Task_Target where ID=@ID";
+            tempStr += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Gloabal_Task_Target where ID=@ID";
             parms.Add("ID", SqlDbType.BigInt).Value = model.ID;
             DBHelper.RebuildParameter(parms);
             object version = AdoTemplate.ExecuteScalar(CommandType.Text, tempStr.ToString(), parms);
