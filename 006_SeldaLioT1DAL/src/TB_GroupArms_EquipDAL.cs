@@ -145,7 +145,7 @@ namespace SeldaLio.T1.DAL
             strSql = strSql + strSet;
             strSql = strSql + " where GAEId=@GAEId ";
             strSql = strSql + "    and Version+1= " + model.Version;            
-			strSql = strSql + @" select Version+1 as Version from TB_GroupArms_Equip where GAEId=@GAEId";
+			strSql = strSql + @" if @@ROWCOUNT > 0 select Version+1 as Version from TB_GroupArms_Equip where GAEId=@GAEId";
             parameters.Add("GAEId", SqlDbType.Int).Value = model.GAEId;
 
             //解决日期空值问题
