@@ -130,7 +130,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(strSqlSets);
 
             strSql = new StringBuilder(strSql.ToString() + " where GAIId=@GAIId    and Version+1= " + model.Version);
-            strSql.Append(" select Version+1 as Version from TB_GroupArmy_Inst where GAIId=@GAIId");
+            strSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_GroupArmy_Inst where GAIId=@GAIId");
             tDbParametersParams.Add("GAIId", SqlDbType.Int).Value = model.GAIId;
             DBHelper.RebuildParameter(tDbParametersParams);
             object objVersion = this.AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), tDbParametersParams);
