@@ -156,7 +156,7 @@ namespace SeldaLio.T1.DAL
 			strSql="Update TB_GroupArmy_Inst_Arms set "+colomnsSql;
 			strSql+=" where GAIAId=@GAIAId ";
 			strSql+="   and Version+1= "+model.Version;
-			string strReturn=" select Version+1 as Version from TB_GroupArmy_Inst_Arms where GAIAId=@GAIAId";
+			string strReturn=" if @@ROWCOUNT>0 select Version+1 as Version from TB_GroupArmy_Inst_Arms where GAIAId=@GAIAId";
 			strSql+=strReturn;
 			parameters.Add("GAIAId",SqlDbType.Int).Value=model.GAIAId;
 			DBHelper.RebuildParameter(parameters);
