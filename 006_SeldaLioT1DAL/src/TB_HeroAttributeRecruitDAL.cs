@@ -107,7 +107,7 @@ namespace SeldaLio.T1.DAL
 
             if (string.IsNullOrEmpty(strReturn))
             {
-                strReturn += " select Version+1 as Version";
+                strReturn += " select HACId, Version+1 as Version";
             }
             else
             {
@@ -127,6 +127,7 @@ namespace SeldaLio.T1.DAL
                 throw new BusinessException("x0000007");
             }
             int outVersion = Convert.ToInt32(insertDataTable.Rows[0]["Version"]);
+            model.HACId = Convert.ToInt32(insertDataTable.Rows[0]["HACId"]);
             model.Version = outVersion;
 			return model;
 		}
@@ -175,7 +176,7 @@ namespace SeldaLio.T1.DAL
             strSql = strSql + strSet;
             strSql = strSql + " where HACId=@HACId ";
             strSql = strSql + "    and Version+1= " + model.Version;            
-			strSql = strSql + @" select Version+1 as Version from TB_HeroAttributeRecruit where HACId=@HACId";
+			strSql = strSql + @" if @@ROWCOUNT > 0 select Version+1 as Version from TB_HeroAttributeRecruit where HACId=@HACId";
             parameters.Add("HACId", SqlDbType.Int).Value = model.HACId;
 
             //解决日期空值问题
