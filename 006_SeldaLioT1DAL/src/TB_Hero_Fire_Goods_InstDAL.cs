@@ -145,7 +145,7 @@ namespace SeldaLio.T1.DAL
             strSql = strSql + strSet;
             strSql = strSql + " where HFGIId=@HFGIId ";
             strSql = strSql + "    and Version+1= " + model.Version;            
-			strSql = strSql + @" select Version+1 as Version from TB_Hero_Fire_Goods_Inst where HFGIId=@HFGIId";
+			strSql = strSql + @" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Fire_Goods_Inst where HFGIId=@HFGIId";
             parameters.Add("HFGIId", SqlDbType.Int).Value = model.HFGIId;
 
             //解决日期空值问题
