@@ -157,7 +157,7 @@ namespace SeldaLio.T1.DAL
             // 用Version做为ID的防并发操作
             strUSql.Append("    and Version+1= " + model.Version);
             // 返回系统后台新Version 
-            strUSql.Append(" select Version+1 as Version from TB_Hero_Genius where HGId=@HGId");
+            strUSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Genius where HGId=@HGId");
 			parameters.Add("HGId", SqlDbType.Int).Value = model.HGId;
 			DBHelper.RebuildParameter(parameters);
             Object obj_Version = AdoTemplate.ExecuteScalar(System.Data.CommandType.Text, strUSql.ToString(), parameters);
