@@ -130,7 +130,7 @@ namespace SeldaLio.T1.DAL
             }
             strSql = strColumn + strSql;	
             strSql += string.Concat(" where HGLId=@HGLId    and Version+1= ", model.Version);
-		    strSql += " select Version+1 as Version from TB_Hero_Genius_Level where HGLId=@HGLId";
+		    strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Genius_Level where HGLId=@HGLId";
 				    sp.Add("HGLId", SqlDbType.Int).Value = model.HGLId;
                 DBHelper.RebuildParameter(sp);
 			//判断当前版本是否是最新版本
