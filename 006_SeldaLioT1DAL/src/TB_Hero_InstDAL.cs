@@ -451,7 +451,7 @@ namespace SeldaLio.T1.DAL
             strSql = strSql + strColumn;
             strSql += " where HIId=@HIId    and Version+1= "+model.Version+"";
             String strReturn = "";
-            strReturn += " select Version+1 as Version from TB_Hero_Inst where HIId=@HIId";
+            strReturn += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Inst where HIId=@HIId";
             strSql += strReturn;
             parameters.Add("HIId", SqlDbType.Int).Value = model.HIId;
             DBHelper.RebuildParameter(parameters);
