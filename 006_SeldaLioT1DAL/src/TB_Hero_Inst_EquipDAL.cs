@@ -150,7 +150,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(strSqlSets);
 
             strSql = new StringBuilder(strSql.ToString() + " where HIEId=@HIEId    and Version+1= " + model.Version);
-            strSql.Append(" select Version+1 as Version from TB_Hero_Inst_Equip where HIEId=@HIEId");
+            strSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Inst_Equip where HIEId=@HIEId");
             tDbParametersParams.Add("HIEId", SqlDbType.Int).Value = model.HIEId;
             DBHelper.RebuildParameter(tDbParametersParams);
             object objVersion = this.AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), tDbParametersParams);
