@@ -140,7 +140,7 @@ namespace SeldaLio.T1.DAL
             }
             strSql = strColumn + strSql;	
             strSql += string.Concat(" where HIGId=@HIGId    and Version+1= ", model.Version);
-		    strSql += " select Version+1 as Version from TB_Hero_Inst_Genius where HIGId=@HIGId";
+		    strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Inst_Genius where HIGId=@HIGId";
 				    sp.Add("HIGId", SqlDbType.Int).Value = model.HIGId;
                 DBHelper.RebuildParameter(sp);
 			//判断当前版本是否是最新版本
