@@ -137,7 +137,7 @@ namespace SeldaLio.T1.DAL
 
                 tableUpdateValue = tableString + tableUpdateValue;
                 tableUpdateValue += " where HISBSId=@HISBSId    and Version+1= " + model.Version;
-                tableUpdateValue += " select Version+1 as Version from TB_Hero_Inst_SkillBox_Skill where HISBSId=@HISBSId";
+                tableUpdateValue += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Inst_SkillBox_Skill where HISBSId=@HISBSId";
                 
                 		dbParameter.Add("HISBSId" , SqlDbType.Int).Value = model.HISBSId;
                 
