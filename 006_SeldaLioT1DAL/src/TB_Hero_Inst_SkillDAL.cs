@@ -178,7 +178,7 @@ namespace SeldaLio.T1.DAL
 		        }
 		        strcolu=strset+strcolu;
                 strcolu += " where HISId=@HISId    and Version+1= " + model.Version + "";
-                strcolu += " select Version+1 as Version from TB_Hero_Inst_Skill where HISId=@HISId";
+                strcolu += " if @@ROWCOUNT>0 select Version+1 as Version from TB_Hero_Inst_Skill where HISId=@HISId";
                 parameters.Add("HISId", SqlDbType.Int).Value = model.HISId;
                  DBHelper.RebuildParameter(parameters);
                 object Versionobject=AdoTemplate.ExecuteScalar(CommandType.Text, strcolu.ToString(),parameters);
