@@ -111,7 +111,7 @@ namespace SeldaLio.T1.DAL
             }
             strSql = strColumn + strSql;	
             strSql += string.Concat(" where HQGId=@HQGId    and Version+1= ", model.Version);
-		    strSql += " select Version+1 as Version from TB_Hero_Quality_Growth where HQGId=@HQGId";
+		    strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Quality_Growth where HQGId=@HQGId";
 				    sp.Add("HQGId", SqlDbType.Int).Value = model.HQGId;
                 DBHelper.RebuildParameter(sp);
 			//判断当前版本是否是最新版本
