@@ -157,7 +157,7 @@ namespace SeldaLio.T1.DAL {
 			}
 			strSql1.Append(strColValue);
 			strSql1.Append(@" where HSId=@HSId    and Version+1= " + model.Version);
-			strSql1.Append(" select Version+1 as Version from TB_Hero_Skill where HSId=@HSId");
+			strSql1.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Hero_Skill where HSId=@HSId");
 			dbParameter.Add("HSId",SqlDbType.Int).Value = model.HSId;
 			DBHelper.RebuildParameter(dbParameter);
 			object result = AdoTemplate.ExecuteScalar(CommandType.Text,strSql1.ToString(),dbParameter);
