@@ -178,11 +178,6 @@ namespace SeldaLio.T1.DAL
                 columnSql = DBHelper.BuildUpdateSql(columnSql, "KeyV = @KeyV");
                 parameters.Add("KeyV", SqlDbType.VarChar).Value = model.KeyV;
             }
-            if (model.Version != null)
-            {
-                columnSql = DBHelper.BuildUpdateSql(columnSql, "Version = @Version");
-                parameters.Add("Version", SqlDbType.Timestamp).Value = model.Version;
-            }
             strSql.Append(columnSql);
             strSql.Append(" where MaterialId=@MaterialId  ");
 
