@@ -198,7 +198,7 @@ namespace SeldaLio.T1.DAL
             ConnetStr = commond + ConnetStr;
 
             ConnetStr = ConnetStr + " where MIId=@MIId " + "   and Version+1= "+model.Version;
-            ConnetStr = ConnetStr + " select Version+1 as Version from TB_Material_Type where MIId=@MIId";
+            ConnetStr = ConnetStr + " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Material_Type where MIId=@MIId";
 
             mySqlParameters.Add("MIId", SqlDbType.Int).Value = model.MIId;
 
