@@ -141,7 +141,7 @@ namespace SeldaLio.T1.DAL
 			strSql="Update TB_Npc set "+colomnsSql;
 			strSql+=" where NpcId=@NpcId ";
 			strSql+="   and Version+1= "+model.Version;
-			string strReturn=" select Version+1 as Version from TB_Npc where NpcId=@NpcId";
+			string strReturn=" if @@ROWCOUNT>0 select Version+1 as Version from TB_Npc where NpcId=@NpcId";
 			strSql+=strReturn;
 			parameters.Add("NpcId",SqlDbType.Int).Value=model.NpcId;
 			DBHelper.RebuildParameter(parameters);

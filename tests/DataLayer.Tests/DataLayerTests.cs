@@ -58,7 +58,7 @@ namespace DataLayer.Tests
         }
 
         [Fact]
-        public void UpdateReadsBackTheNewVersionAndAStaleVersionChangesNothing()
+        public void UpdateReadsBackTheNewVersionAndAStaleVersionIsRefused()
         {
             TB_Npc npc = NewNpc("version");
             int? first = npc.Version;
@@ -70,7 +70,7 @@ namespace DataLayer.Tests
             Assert.Equal(npc.Version, Npcs.GetModel(npc.NpcId).Version);
 
             stale.NpcName = "stale";
-            Npcs.Update(stale);
+            Assert.Equal("x0000007", Assert.Throws<BusinessException>(() => Npcs.Update(stale)).Message);
             Assert.Equal("version 2", Npcs.GetModel(npc.NpcId).NpcName);
             Npcs.DeleteById(npc.NpcId);
         }
