@@ -223,7 +223,7 @@ namespace SeldaLio.T1.DAL
 
             strSql += " where ID=@ID    and Version+1= " + model.Version;
 
-            strSql += " select Version+1 as Version from TB_Npc_Task_Over where ID=@ID";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Npc_Task_Over where ID=@ID";
 
             parameters.Add("ID", SqlDbType.BigInt).Value = model.ID;
 
