@@ -237,7 +237,7 @@ namespace SeldaLio.T1.DAL
 
             strSql += " where OIId=@OIId    and Version+1= " + model.Version;
 
-            strSql += " select Version+1 as Version from TB_Obj_Infl where OIId=@OIId";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Obj_Infl where OIId=@OIId";
 
             parameters.Add("OIId", SqlDbType.Int).Value = model.OIId;
 
