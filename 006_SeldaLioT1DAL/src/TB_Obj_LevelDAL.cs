@@ -165,7 +165,7 @@ namespace SeldaLio.T1.DAL
             strSql = _strSql + strSql;
 
             strSql += " where OLId=@OLId    and Version+1= " + model.Version; ;
-            strSql += " select Version+1 as Version from TB_Obj_Level where OLId=@OLId";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Obj_Level where OLId=@OLId";
             parameter.Add("OLId", System.Data.SqlDbType.Int).Value = model.OLId;
             DBHelper.RebuildParameter(parameter);
             obj = AdoTemplate.ExecuteScalar(System.Data.CommandType.Text, strSql.ToString(), parameter);
