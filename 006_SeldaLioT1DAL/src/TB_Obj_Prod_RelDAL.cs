@@ -164,7 +164,7 @@ namespace SeldaLio.T1.DAL
 
             strSql = strSqlSub + strSql;
             strSql += " where OPRId=@OPRId    and Version+1= " + model.Version;
-            strSql += " select Version+1 as Version from TB_Obj_Prod_Rel where OPRId=@OPRId";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Obj_Prod_Rel where OPRId=@OPRId";
 
             dbParams.Add("OPRId", SqlDbType.Int).Value = model.OPRId;
             
