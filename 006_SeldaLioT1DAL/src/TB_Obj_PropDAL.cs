@@ -187,7 +187,7 @@ namespace SeldaLio.T1.DAL
 
 			query = keyQuery + query;
 			query += " where OPId=@OPId    and Version+1= " + model.Version;
-			query += " select Version+1 as Version from TB_Obj_Prop where OPId=@OPId";
+			query += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Obj_Prop where OPId=@OPId";
 			parameters.Add("OPId", SqlDbType.Int).Value = model.OPId;
 			DBHelper.RebuildParameter(parameters);
 			object ob=AdoTemplate.ExecuteScalar(CommandType.Text,query.ToString(),parameters);
