@@ -135,7 +135,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(columnSql);
             strSql.Append(" where SortId=@SortId  ");
             strSql.Append(" and Version+1= " + model.Version + "");
-            strSql.Append(" select Version+1 as Version from TB_Obj_Sort where SortId=@SortId");
+            strSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Obj_Sort where SortId=@SortId");
 
             parameters.Add("SortId", SqlDbType.Int, 4).Value = model.SortId;
             DBHelper.RebuildParameter(parameters);
