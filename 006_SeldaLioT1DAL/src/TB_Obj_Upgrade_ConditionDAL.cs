@@ -233,7 +233,6 @@ namespace SeldaLio.T1.DAL
 			}
 			if (model.Vesion != null)
             {
-			    strPartOfSql = DBHelper.BuildUpdateSql(strPartOfSql, "Vesion = @Vesion");
 			    param.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion; // 版本号 
 			    
 			}
