@@ -286,7 +286,7 @@ namespace SeldaLio.T1.DAL
             ConnetStr = commond + ConnetStr;
 
             ConnetStr = ConnetStr + " where PassId=@PassId " + "   and Version+1= "+model.Version;
-            ConnetStr = ConnetStr + " select Version+1 as Version from TB_Pass where PassId=@PassId";
+            ConnetStr = ConnetStr + " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Pass where PassId=@PassId";
 
             mySqlParameters.Add("PassId", SqlDbType.Int).Value = model.PassId;
 
