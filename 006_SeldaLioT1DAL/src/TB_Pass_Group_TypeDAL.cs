@@ -170,7 +170,7 @@ namespace SeldaLio.T1.DAL
             strSql = _strSql + strSql;
 
             strSql += " where ID=@ID    and Version+1= " + model.Version; ;
-            strSql += " select Version+1 as Version from TB_Pass_Group_Type where ID=@ID";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Pass_Group_Type where ID=@ID";
             parameter.Add("ID", System.Data.SqlDbType.Int).Value = model.ID;
             DBHelper.RebuildParameter(parameter);
             obj = AdoTemplate.ExecuteScalar(System.Data.CommandType.Text, strSql.ToString(), parameter);
