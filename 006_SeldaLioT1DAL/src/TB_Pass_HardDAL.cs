@@ -129,7 +129,7 @@ namespace SeldaLio.T1.DAL
             //此处先加一个update
             tempStr = StrSql + tempStr;
             tempStr += " where PHId=@PHId    and Version+1= " + model.Version;
-            tempStr += " select Version+1 as Version from TB_Pass_Hard where PHId=@PHId";
+            tempStr += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Pass_Hard where PHId=@PHId";
             parms.Add("PHId", SqlDbType.Int).Value = model.PHId;
             DBHelper.RebuildParameter(parms);
             object version = AdoTemplate.ExecuteScalar(CommandType.Text, tempStr.ToString(), parms);
