@@ -147,7 +147,7 @@ namespace SeldaLio.T1.DAL
 			}
 			strSql.Append(strColumn);
 			strSql.Append(" where PMIId=@PMIId    and Version+1= "+model.Version);
-			strSql.Append(" select Version+1 as Version from TB_Pass_Material_Inst where PMIId=@PMIId");
+			strSql.Append(" if @@ROWCOUNT>0 select Version+1 as Version from TB_Pass_Material_Inst where PMIId=@PMIId");
 			dbPara.Add("PMIId", System.Data.SqlDbType.BigInt).Value =model.PMIId;
 
 			DBHelper.RebuildParameter(dbPara);
