@@ -138,6 +138,7 @@ namespace SeldaLio.T1.DAL
 
             string strSql = "";
             string strSqlSub = "Update TB_Pass_Part_Inst set ";
+            string strWhereVersion = "";
 
             if (model.PIId != null)
             {
@@ -159,13 +160,13 @@ namespace SeldaLio.T1.DAL
             }
             if (model.Versioin != null)
             {
-                strSql = DBHelper.BuildUpdateSql(strSql, "Versioin = @Versioin");
+                strWhereVersion = " and Versioin+1=@Versioin ";
 
                 dbParams.Add("Versioin", SqlDbType.Timestamp).Value = model.Versioin;
             }
 
             strSql = strSqlSub + strSql;
-            strSql += " where PPIId=@PPIId  ";
+            strSql += " where PPIId=@PPIId  " + strWhereVersion;
 
             dbParams.Add("PPIId", SqlDbType.BigInt).Value = model.PPIId;
             
