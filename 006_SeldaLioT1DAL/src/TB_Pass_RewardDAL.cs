@@ -258,7 +258,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(strWhere);
             strSql.Append(" where ID=@ID " +
                             "   and Version+1= " + model.Version + "");
-            strSql.Append(" select Version+1 as Version from TB_Pass_Reward where ID=@ID");
+            strSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Pass_Reward where ID=@ID");
             dbparameters.Add("ID", SqlDbType.Int).Value = model.ID;
             DBHelper.RebuildParameter(dbparameters);
 
