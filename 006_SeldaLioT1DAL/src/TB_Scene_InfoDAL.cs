@@ -265,7 +265,7 @@ namespace SeldaLio.T1.DAL
 
 			query = keyQuery + query;
 			query += " where SIId=@SIId    and Version+1= " + model.Version;
-			query += " select Version+1 as Version from TB_Scene_Info where SIId=@SIId";
+			query += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_Scene_Info where SIId=@SIId";
 			parameters.Add("SIId", SqlDbType.BigInt).Value = model.SIId;
 			DBHelper.RebuildParameter(parameters);
 			object ob=AdoTemplate.ExecuteScalar(CommandType.Text,query.ToString(),parameters);
