@@ -188,7 +188,7 @@ namespace SeldaLio.T1.DAL
            }
 			strSql=strSql+strColumn;
  			strSql= strSql + " where ID=@ID    and Version+1= " + model.Version;
-           strSql+=" select Version+1 as Version from TB_Scene_Sel_Info where ID=@ID";
+           strSql+=" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Scene_Sel_Info where ID=@ID";
 			parameter.Add("ID", SqlDbType.BigInt).Value = model.ID;
 			DBHelper.RebuildParameter(parameter);
              obj = this.AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), parameter);
