@@ -111,7 +111,7 @@ namespace SeldaLio.T1.DAL
 			}
 			strSql.Append(strColumn);
 			strSql.Append(" where ID=@ID    and Version+1= "+model.Version);
-			strSql.Append(" select Version+1 as Version from TB_Server where ID=@ID");
+			strSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_Server where ID=@ID");
 			dbPara.Add("ID", System.Data.SqlDbType.Int).Value =model.ID;
 
 			DBHelper.RebuildParameter(dbPara);
