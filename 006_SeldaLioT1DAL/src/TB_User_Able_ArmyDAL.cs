@@ -110,7 +110,7 @@ namespace SeldaLio.T1.DAL {
 			}
 			strSql1.Append(strColValue);
 			strSql1.Append(@" where UAAId=@UAAId    and Version+1= " + model.Version);
-			strSql1.Append(" select Version+1 as Version from TB_User_Able_Army where UAAId=@UAAId");
+			strSql1.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_Able_Army where UAAId=@UAAId");
 			dbParameter.Add("UAAId",SqlDbType.BigInt).Value = model.UAAId;
 			DBHelper.RebuildParameter(dbParameter);
 			object result = AdoTemplate.ExecuteScalar(CommandType.Text,strSql1.ToString(),dbParameter);
