@@ -419,7 +419,7 @@ namespace SeldaLio.T1.DAL
            }
 			strSql=strSql+strColumn;
  			strSql= strSql + " where UAPIId=@UAPIId    and Version+1= " + model.Version;
-           strSql+=" select Version+1 as Version from TB_User_Arms_Prop_Inst where UAPIId=@UAPIId";
+           strSql+=" if @@ROWCOUNT>0 select Version+1 as Version from TB_User_Arms_Prop_Inst where UAPIId=@UAPIId";
 			parameter.Add("UAPIId", SqlDbType.BigInt).Value = model.UAPIId;
 			DBHelper.RebuildParameter(parameter);
              obj = this.AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), parameter);
