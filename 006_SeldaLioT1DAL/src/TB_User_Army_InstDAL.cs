@@ -81,7 +81,7 @@ namespace SeldaLio.T1.DAL
             //合并sql语句将新增数据的主键，版本均查询出来
             if(string.IsNullOrEmpty(strqry))
             {
-                strqry=" select Version+1 as Version";
+                strqry=" select UAIId as UAIId, Version+1 as Version";
             }
             else
             {
@@ -112,6 +112,8 @@ namespace SeldaLio.T1.DAL
              //得到类名
              String strClassName= Convert.ToString(dt.Rows[0]["ClassName"]);
             model.ClassName = strClassName;
+            //得到主键
+            model.UAIId = Convert.ToInt64(dt.Rows[0]["UAIId"]);
             return model;
         }
         public TB_User_Army_Inst Update(TB_User_Army_Inst model)
@@ -143,7 +145,7 @@ namespace SeldaLio.T1.DAL
             strSql=strSql1+strSql;
             strSql= strSql + " where UAIId=@UAIId    and Version+1= " + model.Version;
 
-            strSql +=" select Version+1 as Version from TB_User_Army_Inst where UAIId=@UAIId";
+            strSql +=" if @@ROWCOUNT>0 select Version+1 as Version from TB_User_Army_Inst where UAIId=@UAIId";
             dbParams.Add("UAIId",  System.Data.SqlDbType.BigInt).Value= model.UAIId;
             //修改没有知道的字段为null
             DBHelper.RebuildParameter(dbParams);
