@@ -163,7 +163,7 @@ namespace SeldaLio.T1.DAL
 
             strSql = strSqlSub + strSql;
             strSql += " where QueueID=@QueueID    and Version+1= " + model.Version;
-            strSql += " select Version+1 as Version from TB_User_Build_Queue where QueueID=@QueueID";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_Build_Queue where QueueID=@QueueID";
 
             dbParams.Add("QueueID", SqlDbType.BigInt).Value = model.QueueID;
             
