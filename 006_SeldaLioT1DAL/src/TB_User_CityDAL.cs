@@ -348,7 +348,7 @@ namespace SeldaLio.T1.DAL
                                 }
 		    strSql += strFiledValues;
             strSql += " where CityID=@CityID    and Version+1= " + model.Version;
-            strSql += " select Version+1 as Version from TB_User_City where CityID=@CityID";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_City where CityID=@CityID";
 	        dbParameters.Add("CityID", SqlDbType.BigInt).Value = model.CityID;
             DBHelper.RebuildParameter(dbParameters);
             object objRcv = AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), dbParameters);
