@@ -324,7 +324,7 @@ namespace SeldaLio.T1.DAL
 			strSql.Append(" where BuldInstID=@BuldInstID    and Version+1= "+model.Version);
 			#endregion
 			string strSqlReturn = ""; 
-			strSqlReturn += " select Version+1 as Version from TB_User_City_Buld_Inst where BuldInstID=@BuldInstID";
+			strSqlReturn += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_City_Buld_Inst where BuldInstID=@BuldInstID";
 			if (!string.IsNullOrEmpty(strSqlReturn))
 			{
 				strSql.Append(strSqlReturn);
