@@ -380,7 +380,7 @@ namespace SeldaLio.T1.DAL
             strSql=strSql1+strSql;
             strSql= strSql + " where ID=@ID    and Version+1= " + model.Version;
 
-            strSql +=" select Version+1 as Version from TB_User_Defense_Buld_Inst where ID=@ID";
+            strSql +=" if @@ROWCOUNT>0 select Version+1 as Version from TB_User_Defense_Buld_Inst where ID=@ID";
             dbParams.Add("ID",  System.Data.SqlDbType.BigInt).Value= model.ID;
             //修改没有知道的字段为null
             DBHelper.RebuildParameter(dbParams);
