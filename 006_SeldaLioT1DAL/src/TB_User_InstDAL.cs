@@ -460,7 +460,7 @@ namespace SeldaLio.T1.DAL
 			strSql += strSql1;
 
 			strSql += " where UID=@UID    and Version+1= " +model.Version; 
-            strSql += " select Version+1 as Version from TB_User_Inst where UID=@UID";
+            strSql += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_Inst where UID=@UID";
 			parameters.Add("UID",SqlDbType.BigInt).Value = model.UID;
 			DBHelper.RebuildParameter(parameters);
 			 Object  Val = AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), parameters);
