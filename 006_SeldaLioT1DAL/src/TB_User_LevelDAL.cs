@@ -127,7 +127,7 @@ namespace SeldaLio.T1.DAL
             DataParameters.Add("OPValue", SqlDbType.Float).Value = model.OPValue;
             fieldsql = strSql + fieldsql;
             fieldsql = fieldsql + " where OLId=@OLId    and Version+1= "+model.Version;
-            fieldsql = fieldsql + " select Version+1 as Version from TB_User_Level where OLId=@OLId";
+            fieldsql = fieldsql + " if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_Level where OLId=@OLId";
             DataParameters.Add("OLId", SqlDbType.Int).Value = model.OLId;
             DBHelper.RebuildParameter(DataParameters);
             object queryResult = this.AdoTemplate.ExecuteScalar(CommandType.Text, fieldsql, DataParameters);
