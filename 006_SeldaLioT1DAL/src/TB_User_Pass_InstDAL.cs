@@ -150,7 +150,7 @@ namespace SeldaLio.T1.DAL
             }
             fieldsql = strSql + fieldsql;
             fieldsql = fieldsql + " where UPIId=@UPIId    and Version+1= "+model.Version;
-            fieldsql = fieldsql + " select Version+1 as Version from TB_User_Pass_Inst where UPIId=@UPIId";
+            fieldsql = fieldsql + " if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_Pass_Inst where UPIId=@UPIId";
             DataParameters.Add("UPIId", SqlDbType.BigInt).Value = model.UPIId;
             DBHelper.RebuildParameter(DataParameters);
             object queryResult = this.AdoTemplate.ExecuteScalar(CommandType.Text, fieldsql, DataParameters);
