@@ -145,7 +145,7 @@ namespace SeldaLio.T1.DAL
 				}
             strSql = strSql + strSqlValue;
 			strSql = strSql+" where OPId=@OPId    and Version+1= "+model.Version;
-			    strSql=strSql + " select Version+1 as Version from TB_User_Prop where OPId=@OPId";
+			    strSql=strSql + " if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_Prop where OPId=@OPId";
 				paras.Add("OPId", SqlDbType.Int).Value = model.OPId;
 			DBHelper.RebuildParameter(paras);
 
