@@ -58,10 +58,17 @@ namespace SeldaLio.T1.DAL
             string strSqlFields = "";
             string strSqlValues = "";
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" insert into TB_User_Queue2 (");
-            strSql.Append(strSqlFields);
-            strSql.Append(" )");
-            strSql.Append(" values (" + strSqlValues + ") ");
+            if (string.IsNullOrEmpty(strSqlFields))
+            {
+                strSql.Append(" insert into TB_User_Queue2 default values ");
+            }
+            else
+            {
+                strSql.Append(" insert into TB_User_Queue2 (");
+                strSql.Append(strSqlFields);
+                strSql.Append(" )");
+                strSql.Append(" values (" + strSqlValues + ") ");
+            }
 
             string strWhere = "";
             if (string.IsNullOrEmpty(strWhere))
