@@ -64,10 +64,10 @@ namespace SeldaLio.T1.DAL
             string CommIdValues = "";
 
             StringBuilder insertSql = new StringBuilder();
-            insertSql.Append(" insert into TB_User_Queue (");
+            insertSql.Append(" insert into TB_User_Queue");
             insertSql.Append(CommIDs);
-            insertSql.Append(" )");
-            insertSql.Append(" values (" + CommIdValues + ") ");
+            insertSql.Append(" default values ");
+            insertSql.Append(CommIdValues);
 
             string getIdentitSql = "";
 
