@@ -95,6 +95,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(" )");
             strSql.Append(" values (" + strInertValues + ") ");
             string strMoreValueSql = "";
+            if (string.IsNullOrEmpty(strMoreValueSql)) { strMoreValueSql += " select ScienceInstID as ScienceInstID"; } else strMoreValueSql += " , ScienceInstID as ScienceInstID";
             if (string.IsNullOrEmpty(strMoreValueSql)) { strMoreValueSql += " select Version+1 as Version"; } else strMoreValueSql += " ,  Version+1 as Version ";
             if (string.IsNullOrEmpty(strMoreValueSql)) { strMoreValueSql += " select ClassName as ClassName"; } else strMoreValueSql += " , ClassName as ClassName";
             if (!string.IsNullOrEmpty(strMoreValueSql.Trim())) strMoreValueSql += " from TB_User_Science_Inst where ScienceInstID=(select @@Identity)";
@@ -106,6 +107,7 @@ namespace SeldaLio.T1.DAL
             {
                 throw new BusinessException("x0000007");
             }
+            model.ScienceInstID = Convert.ToInt32(dataTable.Rows[0]["ScienceInstID"]);
             int _Version = Convert.ToInt32(dataTable.Rows[0]["Version"]);
             model.Version = _Version;
             string _ClassName = Convert.ToString(dataTable.Rows[0]["ClassName"]);
@@ -147,7 +149,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(strSqlSets);
 
             strSql = new StringBuilder(strSql.ToString() + " where ScienceInstID=@ScienceInstID    and Version+1= " + model.Version);
-            strSql.Append(" select Version+1 as Version from TB_User_Science_Inst where ScienceInstID=@ScienceInstID");
+            strSql.Append(" if @@ROWCOUNT > 0 select Version+1 as Version from TB_User_Science_Inst where ScienceInstID=@ScienceInstID");
             tDbParametersParams.Add("ScienceInstID", SqlDbType.Int).Value = model.ScienceInstID;
             DBHelper.RebuildParameter(tDbParametersParams);
             object objVersion = this.AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), tDbParametersParams);
