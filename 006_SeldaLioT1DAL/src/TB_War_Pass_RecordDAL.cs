@@ -160,7 +160,7 @@ namespace SeldaLio.T1.DAL
 
 			query = keyQuery + query;
 			query += " where WPDId=@WPDId    and Version+1= " + model.Version;
-			query += " select Version+1 as Version from TB_War_Pass_Record where WPDId=@WPDId";
+			query += " if @@ROWCOUNT > 0 select Version+1 as Version from TB_War_Pass_Record where WPDId=@WPDId";
 			parameters.Add("WPDId", SqlDbType.BigInt).Value = model.WPDId;
 			DBHelper.RebuildParameter(parameters);
 			object ob=AdoTemplate.ExecuteScalar(CommandType.Text,query.ToString(),parameters);
