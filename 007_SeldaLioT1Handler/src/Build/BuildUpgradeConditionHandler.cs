@@ -20,6 +20,7 @@ namespace SeldaLio.T1.Handler.Build
                 " and BuildTypeID=" + buildTypdId + " and BuildLevel=" + level);
             if (tb_build_upgrade_conditionList != null && tb_build_upgrade_conditionList.Count > 0)
             {
+                upgrade = true;
                 foreach (TB_Build_Upgrade_Condition tb_build_upgrade_condition in tb_build_upgrade_conditionList)
                 {
                     long topSortId = GetTopSortId(tb_build_upgrade_condition.JudgeSortId);
@@ -32,25 +33,25 @@ namespace SeldaLio.T1.Handler.Build
 
                                 IList<TB_User_City_Buld_Inst> tb_user_city_build_instList1 =
                                     TB_User_City_Buld_InstBLL.GetList("with(nolock)", " BuldTypeID =" + tb_build_upgrade_condition.JudgeObjId);
-                                if (tb_user_city_build_instList1 != null && tb_user_city_build_instList1.Count > 0)
+                                if (tb_user_city_build_instList1 == null || tb_user_city_build_instList1.Count == 0)
                                 {
-                                    upgrade = true;
+                                    upgrade = false;
                                 }
                                 break;
                             case "D"://建筑存在且个数不小于value
                                 IList<TB_User_City_Buld_Inst> tb_user_city_build_instList2 =
                                     TB_User_City_Buld_InstBLL.GetList("with(nolock)", " BuldTypeID =" + tb_build_upgrade_condition.JudgeObjId);
-                                if (tb_user_city_build_instList2 != null && tb_user_city_build_instList2.Count > 0)
+                                if (tb_user_city_build_instList2 == null || tb_user_city_build_instList2.Count == 0
+                                    || tb_user_city_build_instList2.Count < Convert.ToInt32(tb_build_upgrade_condition.OPValue))
                                 {
-                                    if (tb_user_city_build_instList2.Count >= Convert.ToInt32(tb_build_upgrade_condition.OPValue))
-                                        upgrade = true;
+                                    upgrade = false;
                                 }
                                 break;
                         }
                     }
 
                 }
-                return true;
+                return upgrade;
             }
             else
                 return upgrade;
