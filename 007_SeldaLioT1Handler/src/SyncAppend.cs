@@ -40,9 +40,10 @@ namespace SeldaLio.T1.Handler
 
 		public void SyncPass(int ID, string DatabaseConn)
 		{
-			// GetModel's result is used with no null check. An ID with no local row stops at the
-			// first property read, after the target row may already have been deleted.
+			// An ID with no local row returns here, before anything in the target is touched.
 			Model.TB_Append_Game AG = TB_Append_GameBLL.GetModel(ID);//获取本地数据库SQL中的游戏。
+			if (AG == null)
+				return;
 			//连接第二数据库
 			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT AGId FROM TB_Append_Game WHERE AGId=" + ID).Tables[0];
 			// The same ID is checked and then deleted in the target before the row is inserted
