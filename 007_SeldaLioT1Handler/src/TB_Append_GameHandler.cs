@@ -83,6 +83,7 @@ namespace SeldaLio.T1.Handler
                 TB_Append_Game.AGName = form["AGName"].ToString();
                 TB_Append_Game.AttackedCount =  Convert.ToInt32(form["AttackedCount"].ToString());
                 TB_Append_Game.MIId =  Convert.ToInt32(form["MIId"].ToString());
+                int[] position = ReadPositions(form);
                 // The parent row must be added first: each reference row below copies AGId from
                 // this object, so Add is expected to fill the new key in before it is read.
                 this.TB_Append_GameBLL.Add(TB_Append_Game);
@@ -93,31 +94,29 @@ namespace SeldaLio.T1.Handler
                 // CX/CY, RX/RY and EX/EY in that order; EditAppend looks them up by the same ids.
                 Append.AGId = TB_Append_Game.AGId;
                 Append.CountryId = 1;
-                // A missing or non-numeric field throws here after the earlier rows were already
-                // saved, leaving an activity with fewer than four reference rows.
-                Append.AGRPositionX = Convert.ToInt32(form["AX"].ToString());
-                Append.AGRPositionY = Convert.ToInt32(form["AY"].ToString());
+                Append.AGRPositionX = position[0];
+                Append.AGRPositionY = position[1];
                 this.TB_Append_Game_ReferencesBLL.Add(Append);
 
                 Append = new TB_Append_Game_References();
                 Append.AGId = TB_Append_Game.AGId;
                 Append.CountryId = 2;
-                Append.AGRPositionX = Convert.ToInt32(form["CX"].ToString());
-                Append.AGRPositionY = Convert.ToInt32(form["CY"].ToString());
+                Append.AGRPositionX = position[2];
+                Append.AGRPositionY = position[3];
                 this.TB_Append_Game_ReferencesBLL.Add(Append);
 
                 Append = new TB_Append_Game_References();
                 Append.AGId = TB_Append_Game.AGId;
                 Append.CountryId = 3;
-                Append.AGRPositionX = Convert.ToInt32(form["RX"].ToString());
-                Append.AGRPositionY = Convert.ToInt32(form["RY"].ToString());
+                Append.AGRPositionX = position[4];
+                Append.AGRPositionY = position[5];
                 this.TB_Append_Game_ReferencesBLL.Add(Append);
 
                 Append = new TB_Append_Game_References();
                 Append.AGId = TB_Append_Game.AGId;
                 Append.CountryId = 4;
-                Append.AGRPositionX = Convert.ToInt32(form["EX"].ToString());
-                Append.AGRPositionY = Convert.ToInt32(form["EY"].ToString());
+                Append.AGRPositionX = position[6];
+                Append.AGRPositionY = position[7];
                 this.TB_Append_Game_ReferencesBLL.Add(Append);
 
                 // Returns the key assigned during Add, not a form value.
@@ -129,6 +128,19 @@ namespace SeldaLio.T1.Handler
                 // through uncaught.
                 throw ex;
             }
+        }
+
+        /// <summary>
+        /// The positions AX, AY, CX, CY, RX, RY, EX, EY of the form, in that order. They are read before
+        /// any row is written, so a missing or non-numeric field throws with nothing saved or changed.
+        /// </summary>
+        private static int[] ReadPositions(FormCollection form)
+        {
+            string[] names = { "AX", "AY", "CX", "CY", "RX", "RY", "EX", "EY" };
+            int[] positions = new int[names.Length];
+            for (int i = 0; i < names.Length; i++)
+                positions[i] = Convert.ToInt32(form[names[i]].ToString());
+            return positions;
         }
 
         /// <summary>
@@ -149,29 +161,28 @@ namespace SeldaLio.T1.Handler
                 TB_Append_Game.AGName = form["AGName"].ToString();
                 TB_Append_Game.AttackedCount = Convert.ToInt32(form["AttackedCount"].ToString());
                 TB_Append_Game.MIId = Convert.ToInt32(form["MIId"].ToString());
-                // The parent is updated before the references, so a failure in a later step leaves
-                // the name, count and map changed while some positions keep their old values.
+                int[] position = ReadPositions(form);
                 this.TB_Append_GameBLL.Update(TB_Append_Game);
 
                 //阵营参考表
                 TB_Append_Game_References Append = this.TB_Append_Game_ReferencesBLL.GetList("with(nolock)", " AGId='" + AGId + "' AND CountryId='" + 1 + "'")[0];
-                Append.AGRPositionX = Convert.ToInt32(form["AX"].ToString());
-                Append.AGRPositionY = Convert.ToInt32(form["AY"].ToString());
+                Append.AGRPositionX = position[0];
+                Append.AGRPositionY = position[1];
                 this.TB_Append_Game_ReferencesBLL.Update(Append);
 
                 Append = this.TB_Append_Game_ReferencesBLL.GetList("with(nolock)", " AGId='" + AGId + "' AND CountryId='" + 2 + "'")[0];
-                Append.AGRPositionX = Convert.ToInt32(form["CX"].ToString());
-                Append.AGRPositionY = Convert.ToInt32(form["CY"].ToString());
+                Append.AGRPositionX = position[2];
+                Append.AGRPositionY = position[3];
                 this.TB_Append_Game_ReferencesBLL.Update(Append);
 
                 Append = this.TB_Append_Game_ReferencesBLL.GetList("with(nolock)", " AGId='" + AGId + "' AND CountryId='" + 3 + "'")[0];
-                Append.AGRPositionX = Convert.ToInt32(form["RX"].ToString());
-                Append.AGRPositionY = Convert.ToInt32(form["RY"].ToString());
+                Append.AGRPositionX = position[4];
+                Append.AGRPositionY = position[5];
                 this.TB_Append_Game_ReferencesBLL.Update(Append);
 
                 Append = this.TB_Append_Game_ReferencesBLL.GetList("with(nolock)", " AGId='" + AGId + "' AND CountryId='" + 4 + "'")[0];
-                Append.AGRPositionX = Convert.ToInt32(form["EX"].ToString());
-                Append.AGRPositionY = Convert.ToInt32(form["EY"].ToString());
+                Append.AGRPositionX = position[6];
+                Append.AGRPositionY = position[7];
                 this.TB_Append_Game_ReferencesBLL.Update(Append);
 
                 return AGId;
