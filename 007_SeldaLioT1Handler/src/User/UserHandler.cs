@@ -174,7 +174,7 @@ namespace SeldaLio.T1.Handler.User
                             defenseInst.AttackLandSpeed = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 13).Single().OPValue);
                             defenseInst.AttackFRange = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 14).Single().OPValue);
                             defenseInst.AttackFHitOdds = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 15).Single().OPValue);
-                            defenseInst.AttackFRange = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 16).Single().OPValue);
+                            defenseInst.AttackFScope = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 16).Single().OPValue);
                             defenseInst.AttackLandMin = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 17).Single().OPValue);
                             defenseInst.AttackLandMax = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 18).Single().OPValue);
                             defenseInst.AttackFLimitOdds = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 19).Single().OPValue);
