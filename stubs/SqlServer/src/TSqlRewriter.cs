@@ -8,7 +8,9 @@ namespace SqlServer.MariaDb
 {
     /// <summary>
     /// T-SQL -> MariaDB, only for what the code sends:
-    /// "with(nolock)" hints are dropped; "delete T where" gets its FROM; statements run together
+    /// "with(nolock)" hints are dropped; "delete T where" gets its FROM; "default values" becomes "() values ()";
+    /// "if @@ROWCOUNT > 0 select ... where" becomes "select ... where row_count() > 0 and", which reads the count
+    /// of the statement before; statements run together
     /// ("insert ... values (...) select ...", "update ... select ...") are split with ';';
     /// "Select Top n ..." becomes "select ... limit n", and inside "in (...)" it is wrapped as
     /// "in (select * from (select ... limit n) as t)" since MariaDB forbids LIMIT in IN subqueries.
@@ -21,6 +23,8 @@ namespace SqlServer.MariaDb
         private static readonly Regex Placeholder = new Regex("\u0001(\\d+)\u0001", Options);
         private static readonly Regex NoLock = new Regex(@"\s*\bwith\s*\(\s*nolock\s*\)", Options);
         private static readonly Regex DeleteWithoutFrom = new Regex(@"\bdelete\s+(?!from\b)", Options);
+        private static readonly Regex DefaultValues = new Regex(@"\bdefault\s+values\b", Options);
+        private static readonly Regex IfRowCount = new Regex(@"\bif\s+@@rowcount\s*>\s*0\s+(select\s[^;]*?\swhere\s)", Options);
         private static readonly Regex Word = new Regex(@"[A-Za-z_]\w*|[();]", Options);
         private static readonly Regex SelectTop = new Regex(@"\bselect\s+top\s+(\d+)\s+", Options);
         private static readonly Regex InBefore = new Regex(@"\bin\s*\(\s*$", Options);
@@ -39,6 +43,8 @@ namespace SqlServer.MariaDb
             });
             text = NoLock.Replace(text, "");
             text = DeleteWithoutFrom.Replace(text, "delete from ");
+            text = DefaultValues.Replace(text, "() values ()");
+            text = IfRowCount.Replace(text, "$1row_count() > 0 and ");
             text = SplitBatch(text);
             text = RewriteTop(text);
             return Placeholder.Replace(text, m => literals[int.Parse(m.Groups[1].Value)]);
