@@ -82,7 +82,7 @@ namespace SeldaLio.T1.Handler.Build
                     tbDefenseBuld.AttackLandSpeed = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 13).Single().OPValue);//攻击地面部队的移速效果（影响敌军的移速效果百分比）
                     tbDefenseBuld.AttackFRange = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 14).Single().OPValue);//攻击地面部队的范围
                     tbDefenseBuld.AttackFHitOdds = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 15).Single().OPValue);//攻击地面部队的命中效果（影响敌军的命中效果百分比）
-                    tbDefenseBuld.AttackFRange = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 16).Single().OPValue);//攻击地面部队的范围
+                    tbDefenseBuld.AttackFScope = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 16).Single().OPValue);//攻击地面部队的影响范围
                     tbDefenseBuld.AttackLandMin = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 17).Single().OPValue);//攻击地面部队的最小攻击力（有每次攻击时伤害由assault-defend）
                     tbDefenseBuld.AttackLandMax = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 18).Single().OPValue);//攻击地面部队的最大攻击力（有每次攻击时伤害 由assault-defend）
                     tbDefenseBuld.AttackFLimitOdds = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 19).Single().OPValue);//攻击地面部队的触发几率
