@@ -154,7 +154,7 @@ namespace SeldaLio.T1.DAL
 		        }
 		        strcolu=strset+strcolu;
                 strcolu += " where HAId=@HAId    and Version+1= " + model.Version + "";
-                strcolu += " select Version+1 as Version from T_HeroAttribute where HAId=@HAId";
+                strcolu += " if @@ROWCOUNT > 0 select Version+1 as Version from T_HeroAttribute where HAId=@HAId";
                 parameters.Add("HAId", SqlDbType.Int).Value = model.HAId;
                  DBHelper.RebuildParameter(parameters);
                 object Versionobject=AdoTemplate.ExecuteScalar(CommandType.Text, strcolu.ToString(),parameters);
