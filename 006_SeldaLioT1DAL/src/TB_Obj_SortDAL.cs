@@ -81,7 +81,7 @@ namespace SeldaLio.T1.DAL
             string selectSql = "";
             if (string.IsNullOrEmpty(selectSql))
             {
-                selectSql = " select Version+1 as Version";
+                selectSql = " select SortId, Version+1 as Version";
             }
             else
             {
@@ -106,6 +106,7 @@ namespace SeldaLio.T1.DAL
             {
                 throw new SeldaLio.T1.Exception.BusinessException("x0000007");
             }
+            model.SortId = Convert.ToInt32(_dt.Rows[0]["SortId"]);
             int version = Convert.ToInt32(_dt.Rows[0]["Version"]);
             model.Version = version;
             string className = Convert.ToString(_dt.Rows[0]["ClassName"]);
