@@ -129,7 +129,7 @@ namespace SeldaLio.T1.DAL
 			var strReturn = "";
             if (string.IsNullOrEmpty(strReturn))
             {
-                strReturn += " select Version+1 as Version";
+                strReturn += " select ATId, Version+1 as Version";
             }
             else
             {
@@ -152,6 +152,7 @@ namespace SeldaLio.T1.DAL
                 throw new BusinessException("x0000007");
             }
             var row = dt.Rows[0];
+            model.ATId = Convert.ToInt32(row["ATId"]);
             var intVersion = Convert.ToInt32(row["Version"]);
             model.Version = intVersion;
             var classNameValue = Convert.ToString(row["ClassName"]);
