@@ -73,7 +73,7 @@ namespace SeldaLio.T1.DAL
             
             if (String.IsNullOrEmpty(strWhere))
             {
-                strWhere += " select Version+1 as Version";
+                strWhere += " select HQGId, Version+1 as Version";
             }
             else
             {
@@ -89,6 +89,7 @@ namespace SeldaLio.T1.DAL
                 throw new BusinessException("x0000007");
             }					
  										int returnversion = Convert.ToInt32(dt.Rows[0]["Version"]);
+				model.HQGId = Convert.ToInt32(dt.Rows[0]["HQGId"]);
 				model.Version=returnversion;
 							 
             return model;
