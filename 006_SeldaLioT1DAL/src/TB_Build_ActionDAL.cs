@@ -90,12 +90,14 @@ namespace SeldaLio.T1.DAL
 			strSql.Append(fieldSql);
 			strSql.Append(" )");
 			strSql.Append(" values (" + valueSql + ") ");
+			strSql.Append(" select @@Identity ");
             DBHelper.RebuildParameter(iDbParameters);
-			var result=AdoTemplate.ExecuteNonQuery(CommandType.Text,strSql.ToString(),iDbParameters); 
-			if (result == 0)
+			var result=AdoTemplate.ExecuteScalar(CommandType.Text,strSql.ToString(),iDbParameters); 
+			if (result == null)
 			{
 				throw new BusinessException("x0000007");
 			}
+			model.BAID = Convert.ToInt64(result);
 
 			return model;
         }
