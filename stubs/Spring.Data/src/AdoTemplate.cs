@@ -20,6 +20,11 @@ namespace Spring.Data.Core
             return Execute(commandType, sql, parameters, command => command.ExecuteNonQuery());
         }
 
+        public object ExecuteScalar(CommandType commandType, string sql)
+        {
+            return ExecuteScalar(commandType, sql, null);
+        }
+
         /// <summary>The first column of the first row, or null when there is no row (or it holds NULL).</summary>
         public object ExecuteScalar(CommandType commandType, string sql, IDbParameters parameters)
         {
