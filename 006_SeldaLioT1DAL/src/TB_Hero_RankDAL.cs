@@ -83,17 +83,19 @@ namespace SeldaLio.T1.DAL
             strSql.Append(strColumns);
             strSql.Append(" )");
             strSql.Append(" values (" + strValues + ") ");
+            strSql.Append(" select @@Identity ");
 
             string strReturn = "";
 
            //返回受影响行数 
             DBHelper.RebuildParameter(dbParams);
-            int nReturn = AdoTemplate.ExecuteNonQuery(CommandType.Text, strSql.ToString(), dbParams);
+            object nReturn = AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), dbParams);
 
-            if (nReturn == 0)
+            if (nReturn == null)
             {
                 throw new SeldaLio.T1.Exception.BusinessException("x0000007");
             }
+            model.HRId = Convert.ToInt32(nReturn);
 
             return model;
 
