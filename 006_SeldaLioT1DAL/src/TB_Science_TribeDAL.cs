@@ -78,17 +78,19 @@ namespace SeldaLio.T1.DAL
             strSql.Append(sqlColums);
             strSql.Append(" )");
             strSql.Append(" values (" + sqlValues + ") ");
+            strSql.Append(" select @@Identity ");
             string updateValues = "";
             if (string.IsNullOrEmpty(updateValues)) {
                 updateValues += " select ClassName as ClassName";
             } else {
                 updateValues+= " , ClassName as ClassName";
             }
-            int result = AdoTemplate.ExecuteNonQuery(CommandType.Text, strSql.ToString());
-            if (result == 0)
+            object result = AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString());
+            if (result == null)
             {
                 throw new BusinessException("x0000007");
             }
+            model.ID = Convert.ToInt32(result);
             return model;
 		}
 		/// <summary>
