@@ -118,6 +118,13 @@ namespace Admin1.Tests
         }
 
         [Fact]
+        public void PagesAnswerARequestWithoutAcceptLanguage()
+        {
+            using (HttpClient plain = new HttpClient())
+                Assert.Equal(HttpStatusCode.OK, plain.GetAsync(Site.Url + "/Index/Index").Result.StatusCode);
+        }
+
+        [Fact]
         public void LanguageCookieWinsOverTheAcceptLanguageHeader()
         {
             HttpResponseMessage response = Site.Send("Language/GetLanguagePackage?PackageName=Main", null, "Language=en-US");
@@ -149,13 +156,18 @@ namespace Admin1.Tests
         {
             TB_Material parent = Materials.Add(new TB_Material { MaterialName = NewName("p"), ParentId = 0, IsCommon = "0", IsMap = "0" });
             TB_Material child = Materials.Add(new TB_Material { MaterialName = NewName("c"), ParentId = parent.MaterialId, IsCommon = "0", IsMap = "1" });
+            TB_Material grandchild = Materials.Add(new TB_Material { MaterialName = NewName("g"), ParentId = child.MaterialId, IsCommon = "0", IsMap = "1" });
+            TB_Material deepest = Materials.Add(new TB_Material { MaterialName = NewName("d"), ParentId = grandchild.MaterialId, IsCommon = "0", IsMap = "1" });
             try
             {
-                Assert.Equal("[{\"id\":\"" + child.MaterialId + "\",\"text\":\"|" + child.MaterialName + "\"}]", Site.Get("Material/GetAllType?ParetID=" + parent.MaterialId));
+                Assert.Equal("[{\"id\":\"" + child.MaterialId + "\",\"text\":\"|" + child.MaterialName + "\"},{\"id\":\"" + grandchild.MaterialId + "\",\"text\":\"|--" + grandchild.MaterialName
+                    + "\"},{\"id\":\"" + deepest.MaterialId + "\",\"text\":\"|----" + deepest.MaterialName + "\"}]", Site.Get("Material/GetAllType?ParetID=" + parent.MaterialId));
                 Assert.Contains("\"MaterialName\":\"" + child.MaterialName + "\"", Site.Get("Material/Get_Material_List?MaterialId=" + parent.MaterialId));
             }
             finally
             {
+                Materials.DeleteById(deepest.MaterialId);
+                Materials.DeleteById(grandchild.MaterialId);
                 Materials.DeleteById(child.MaterialId);
                 Materials.DeleteById(parent.MaterialId);
             }

@@ -175,6 +175,28 @@ namespace Admin2.Tests
         }
 
         [Fact]
+        public void SaveAndSaveAppendWithABlankPositionChangeNothing()
+        {
+            string name = NewName("ag");
+            Assert.Throws<Exception>(() => Site.Post("AppendGame/Save", GameFields(name, 0, "EY", "")));
+            Assert.Empty(Games.GetList("", "AGName='" + name + "'"));
+
+            int id = NewGame(NewName("ag"));
+            string before = Games.GetModel(id).AGName;
+            Assert.Throws<Exception>(() => Site.Post("AppendGame/SaveAppend", GameFields(name, 0, "AppendTypeID", id.ToString(), "EY", "", "BtnType", "1")));
+            Assert.Equal(before, Games.GetModel(id).AGName);
+        }
+
+        [Fact]
+        public void EditOfATypeWithoutAMapShowsNoMaterial()
+        {
+            TB_Append_Game game = new TB_Append_Game { AGName = NewName("ag") };
+            Games.Add(game);
+            games.Add(game.AGId);
+            Assert.Contains("id=\"MaterialID\" value=\"0\"", Site.Get("AppendGame/Edit/" + game.AGId));
+        }
+
+        [Fact]
         public void SaveAppendWithBtnType2GoesOnToAppendFlex()
         {
             int id = NewGame(NewName("ag"));

@@ -140,5 +140,26 @@ namespace Handler.Tests
             AssertSyncCopiesParentWithChild("TB_Append_Game", new Row("TB_Append_Game", "AGId", game.AGId, games.DeleteByWhere),
                 new Row("TB_Append_Pass_Relation", "RelationID", relation.RelationID, relations.DeleteByWhere));
         }
+
+        [Fact]
+        public void SyncOfAGameMissingHereLeavesTheServerCopy()
+        {
+            using (MySqlConnection connection = new MySqlConnection(GameDb))
+            {
+                connection.Open();
+                MySqlCommand command = new MySqlCommand("INSERT INTO TB_Append_Game (AGId, AGName) VALUES (@id, 'kept')", connection);
+                command.Parameters.AddWithValue("@id", 999999);
+                command.ExecuteNonQuery();
+            }
+            try
+            {
+                SysUpdate("local", "TB_Append_Game", 999999);
+                Assert.Equal(1, InGame("TB_Append_Game", "AGId", 999999));
+            }
+            finally
+            {
+                InGame("TB_Append_Game", "AGId", 999999, true);
+            }
+        }
     }
 }
