@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
-# Starts the admin site: MariaDB (scripts/db-setup.sh), fastcgi-mono-server4 on the built 008 site and nginx on
+# Starts the admin site: MariaDB (scripts/db-setup.sh), fastcgi-mono-server4 on the built SeldaLio.T1.MVCWEB site and nginx on
 # 127.0.0.1:PORT (PORT from start.conf). Runs in the background; `bash start.sh stop` stops it.
 set -u
 ROOT="$(cd "$(dirname "$0")" && pwd)"
-SITE="$ROOT/008_SeldaLioT1MVCWEB"
+SITE="$ROOT/SeldaLio.T1.MVCWEB"
 . "$ROOT/start.conf"
 FCGI_PORT=$((PORT + 1000))
 RUN="${TMPDIR:-/tmp}/t1-site-$PORT"

@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts MariaDB when it is not running, creates the user t1 (password t1) and the databases t1 and t1_game
-# from 006_SeldaLioT1DAL/sql/schema.sql when they are absent. Safe to run again.
+# from SeldaLio.T1.DAL/sql/schema.sql when they are absent. Safe to run again.
 set -e
 cd "$(dirname "$0")/.."
 if ! mysqladmin ping --silent >/dev/null 2>&1; then
@@ -14,7 +14,7 @@ done
 for db in t1 t1_game; do
     if [ -z "$(mariadb -N -e "SHOW DATABASES LIKE '$db'")" ]; then
         mariadb -e "CREATE DATABASE $db CHARACTER SET utf8mb4"
-        mariadb "$db" < 006_SeldaLioT1DAL/sql/schema.sql || { mariadb -e "DROP DATABASE $db"; exit 1; }
+        mariadb "$db" < SeldaLio.T1.DAL/sql/schema.sql || { mariadb -e "DROP DATABASE $db"; exit 1; }
         echo "created database $db"
     fi
 done

@@ -1,4 +1,4 @@
-// Example of 002 (SocketsCommon): a client socket on 127.0.0.1 sends framed messages (two in one write, one split
+// Example of SeldaLio.T1.Sockets.Common: a client socket on 127.0.0.1 sends framed messages (two in one write, one split
 // across two writes); the server side reads them with RequestHandler, puts the players into an arena room and fight
 // teams through the managers, and answers through MessageUtil. Run: mono bin/Debug/net48/SocketsCommon.exe
 using System;

@@ -30,7 +30,7 @@ namespace Admin1.Tests
 
         private static string Picture(string folder, int id)
         {
-            return Path.Combine(Site.Root, "008_SeldaLioT1MVCWEB/images", folder, id + ".png");
+            return Path.Combine(Site.Root, "SeldaLio.T1.MVCWEB/images", folder, id + ".png");
         }
 
         [Fact]

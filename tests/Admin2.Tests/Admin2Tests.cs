@@ -224,7 +224,7 @@ namespace Admin2.Tests
                 "jcjl", "101", "jcjlNum", "2", "jcjl", "102", "jcjlNum", "x", "SSSGX", "3");
             TB_Pass pass = Passes.GetModel(passId);
             TB_Append_Pass_Relation relation = Relations.GetModel(pass.RelationID.Value);
-            string picture = Path.Combine(Site.Root, "008_SeldaLioT1MVCWEB/images/PassPic", relation.RelationID + ".png");
+            string picture = Path.Combine(Site.Root, "SeldaLio.T1.MVCWEB/images/PassPic", relation.RelationID + ".png");
             files.Add(picture);
             Assert.Equal(new object[] { name, game, game, hard }, new object[] { relation.PassName, relation.AGId, pass.AGId, pass.PHId });
             Assert.Equal(new[] { "2/1/0/11=10", "2/2/101/=2", "6/1/0/13=3" },
@@ -383,7 +383,7 @@ namespace Admin2.Tests
             int passId = NewPass(NewGame(NewName("ag")), NewHard(), NewMap(), NewName("pass"));
             string body = PostScene(passId, "2", "", "p.png");
             TB_Scene_Info scene = Scenes.GetList("", "Type='2' and TaskID=" + passId).Single();
-            string picture = Path.Combine(Site.Root, "008_SeldaLioT1MVCWEB/images/Scene", scene.SIId + ".png");
+            string picture = Path.Combine(Site.Root, "SeldaLio.T1.MVCWEB/images/Scene", scene.SIId + ".png");
             files.Add(picture);
             Assert.Contains("parent.MsgBox('剧情编辑成功！','/Pass/EditScene?PassID=" + passId + "&Type=2')", body);
             Assert.Equal(new[] { "new scene", scene.SIId + ".png" }, new[] { scene.coutent, scene.PicUrl });

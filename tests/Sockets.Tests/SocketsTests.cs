@@ -29,7 +29,7 @@ namespace Sockets.Tests
 
         public void Dispose() { _open.ForEach(d => d.Dispose()); }
 
-        /// <summary>A frame as a client sends it: big-endian header and length, then the AMF3 body 002's Message writes.</summary>
+        /// <summary>A frame as a client sends it: big-endian header and length, then the AMF3 body SeldaLio.T1.Sockets.Common's Message writes.</summary>
         private static byte[] Frame(int header, object body)
         {
             byte[] amf = new Message(header, body).bodyBytes;

@@ -1,5 +1,5 @@
 // Stand-in for Enterprise Library 5's Microsoft.Practices.EnterpriseLibrary.Data.DataAccessor<TResult>
-// (as made by CreateSqlStringAccessor): written from this project's callers (006 DAL: .Execute() then LINQ).
+// (as made by CreateSqlStringAccessor): written from this project's callers (SeldaLio.T1.DAL: .Execute() then LINQ).
 using System;
 using System.Collections.Generic;
 using System.Data;

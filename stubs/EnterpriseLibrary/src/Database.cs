@@ -1,5 +1,5 @@
 // Stand-in for Enterprise Library 5's Microsoft.Practices.EnterpriseLibrary.Data.Database: written from this
-// project's callers (006 DAL: DatabaseModel.CreateSqlStringAccessor<M>(sql) behind GetDataAccessor).
+// project's callers (SeldaLio.T1.DAL: DatabaseModel.CreateSqlStringAccessor<M>(sql) behind GetDataAccessor).
 using System.Data.Common;
 
 namespace Microsoft.Practices.EnterpriseLibrary.Data

@@ -1,5 +1,5 @@
 // Stand-in for Enterprise Library 5's Microsoft.Practices.EnterpriseLibrary.Common.Configuration.EnterpriseLibraryContainer:
-// written from this project's callers (006 DBHelper.CreateDataBase).
+// written from this project's callers (SeldaLio.T1.DAL's DBHelper.CreateDataBase).
 using System;
 using System.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Data;

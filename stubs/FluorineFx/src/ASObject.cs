@@ -1,5 +1,5 @@
 // Stand-in for FluorineFx's FluorineFx.ASObject: written from this project's callers
-// (007 Append.SaveAppendPoint, Pass.SavePassMaterial read obj["id"], ...; 002's AMF3 bodies decode objects to it).
+// (SeldaLio.T1.Handler Append.SaveAppendPoint, Pass.SavePassMaterial read obj["id"], ...; SeldaLio.T1.Sockets.Common's AMF3 bodies decode objects to it).
 using System.Collections.Generic;
 
 namespace FluorineFx

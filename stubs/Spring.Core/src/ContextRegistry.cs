@@ -1,5 +1,5 @@
 // Stand-in for Spring.NET's Spring.Context.Support.ContextRegistry: written from this project's callers
-// (ContextRegistry.GetContext() in 008 SpringControllerFactory and 005 SpringHelper).
+// (ContextRegistry.GetContext() in SeldaLio.T1.MVCWEB SpringControllerFactory and SeldaLio.T1.Common SpringHelper).
 using System.Configuration;
 using System.Xml;
 

@@ -1,5 +1,5 @@
 // Stand-in for Spring.NET's Spring.Context.IApplicationContext: written from this project's callers
-// (008 SpringControllerFactory, 005 SpringContextObject/SpringHelper).
+// (SeldaLio.T1.MVCWEB SpringControllerFactory, SeldaLio.T1.Common SpringContextObject/SpringHelper).
 namespace Spring.Context
 {
     /// <summary>The container: objects looked up by their configured id.</summary>

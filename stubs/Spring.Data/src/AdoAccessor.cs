@@ -1,5 +1,5 @@
 // Stand-in for Spring.NET's Spring.Data.Core.AdoAccessor: written from this project's callers
-// (((AdoAccessor)this.AdoTemplate).CreateDbParameters() in 006).
+// (((AdoAccessor)this.AdoTemplate).CreateDbParameters() in SeldaLio.T1.DAL).
 using System.Configuration;
 using System.Data.Common;
 using Spring.Data.Common;

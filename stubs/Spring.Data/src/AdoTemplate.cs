@@ -1,5 +1,5 @@
 // Stand-in for Spring.NET's Spring.Data.Core.AdoTemplate: written from this project's callers
-// (006 DAL: ExecuteNonQuery, ExecuteScalar, DataSetCreate, DataSetCreateWithParams).
+// (SeldaLio.T1.DAL: ExecuteNonQuery, ExecuteScalar, DataSetCreate, DataSetCreateWithParams).
 using System;
 using System.Data;
 using System.Data.Common;

@@ -1,5 +1,5 @@
 // Stand-in for Spring.NET's Spring.Data.Common.IDbParameters: written from this project's callers
-// (006 DAL: parameters.Add("Name", SqlDbType.X[, size]).Value = ...; DBHelper.RebuildParameter: Count, [i]).
+// (SeldaLio.T1.DAL: parameters.Add("Name", SqlDbType.X[, size]).Value = ...; DBHelper.RebuildParameter: Count, [i]).
 using System;
 using System.Data;
 

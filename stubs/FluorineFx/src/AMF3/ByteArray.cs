@@ -1,5 +1,5 @@
 // Stand-in for FluorineFx's FluorineFx.AMF3.ByteArray: written from this project's callers
-// (002 Message.body/AddObject/GetObject, RequestHandler.GetMsg). Its object encoding is AMF3.
+// (SeldaLio.T1.Sockets.Common Message.body/AddObject/GetObject, RequestHandler.GetMsg). Its object encoding is AMF3.
 using System.IO;
 
 namespace FluorineFx.AMF3

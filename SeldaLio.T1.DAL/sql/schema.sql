@@ -1,4 +1,4 @@
--- Schema of the back end's database (MariaDB): one table per model of 001 / DAL class of 006.
+-- Schema of the back end's database (MariaDB): one table per model of SeldaLio.T1.Model / DAL class of SeldaLio.T1.DAL.
 -- Keys are numbered by the database; ClassName is filled by its default; Version (Vesion, Versioin)
 -- counts the updates of a row (a trigger adds 1 on each update), as the DAL's "Version+1" reads expect.
 -- bool columns that a DAL inserts as the text 'True'/'False' are VARCHAR(5), the others TINYINT(1).
