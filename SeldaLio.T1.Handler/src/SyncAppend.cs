@@ -45,17 +45,17 @@ namespace SeldaLio.T1.Handler
 			if (AG == null)
 				return;
 			//连接第二数据库
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT AGId FROM TB_Append_Game WHERE AGId=" + ID).Tables[0];
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT AGId FROM TB_Append_Game WHERE AGId=" + ID).Tables[0];
 			// The same ID is checked and then deleted in the target before the row is inserted
 			// again. Running the sync twice leaves one row, not two, but the steps are separate
 			// statements with no shared transaction between them.
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Append_Game WHERE AGId=" + ID);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Append_Game(");//插入游戏.
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			// This block always runs. Only non-null properties become columns, so a null local
 			// value leaves that column to the target table's default.
 			if (1 == 1)//游戏的全部属性
@@ -65,48 +65,48 @@ namespace SeldaLio.T1.Handler
 					strSql.Append("AGId,");
 					// Every value, numeric ones included, is written as a quoted literal. The
 					// target database has to convert '12' to the column's type on insert.
-					fristr.Append("'" + AG.AGId + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + AG.AGId + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (AG.AGName != null)
 				{
 					strSql.Append("AGName,");
-					fristr.Append("'" + SqlEscape(AG.AGName) + "',");
+					valuesSql.Append("'" + SqlEscape(AG.AGName) + "',");
 				}
 				if (AG.AGDes != null)
 				{
 					strSql.Append("AGDes,");
-					fristr.Append("'" + SqlEscape(AG.AGDes) + "',");
+					valuesSql.Append("'" + SqlEscape(AG.AGDes) + "',");
 				}
 				if (AG.IsMustLevel != null)
 				{
 					strSql.Append("IsMustLevel,");
-					fristr.Append("'" + SqlEscape(AG.IsMustLevel) + "',");
+					valuesSql.Append("'" + SqlEscape(AG.IsMustLevel) + "',");
 				}
 				if (AG.AttackedCount != null)
 				{
 					strSql.Append("AttackedCount,");
-					fristr.Append("'" + AG.AttackedCount + "',");
+					valuesSql.Append("'" + AG.AttackedCount + "',");
 				}
 				if (AG.MinLevel != null)
 				{
 					strSql.Append("MinLevel,");
-					fristr.Append("'" + AG.MinLevel + "',");
+					valuesSql.Append("'" + AG.MinLevel + "',");
 				}
 				if (AG.MIId != null)
 				{
 					strSql.Append("MIId,");
-					fristr.Append("'" + AG.MIId + "',");
+					valuesSql.Append("'" + AG.MIId + "',");
 				}
 				if (AG.IsOpen != null)
 				{
 					strSql.Append("IsOpen,");
-					fristr.Append("'" + SqlEscape(AG.IsOpen) + "',");
+					valuesSql.Append("'" + SqlEscape(AG.IsOpen) + "',");
 				}
 			}
 
 			// The insert uses the local AGId as is, so the same key is kept in both databases. The
 			// delete above makes this a replace instead of a duplicate-key insert.
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 
 
 			//游戏参考
@@ -135,175 +135,175 @@ namespace SeldaLio.T1.Handler
 		{
 			Model.TB_Append_Game_References AGRF = TB_Append_Game_ReferencesBLL.GetModel(ID);//获取本地数据库SQL中的参考。
 			//连接第二数据库
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT AGRId FROM TB_Append_Game_References WHERE AGRId=" + ID).Tables[0];
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT AGRId FROM TB_Append_Game_References WHERE AGRId=" + ID).Tables[0];
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Append_Game_References WHERE AGRId=" + ID);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Append_Game_References(");//插入参考.
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			if (1 == 1)//参考全部属性
 			{
 				if (AGRF.AGRId != null)
 				{
 					strSql.Append("AGRId,");
-					fristr.Append("'" + AGRF.AGRId + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + AGRF.AGRId + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (AGRF.CountryId != null)
 				{
 					strSql.Append("CountryId,");
-					fristr.Append("'" + AGRF.CountryId + "',");
+					valuesSql.Append("'" + AGRF.CountryId + "',");
 				}
 				if (AGRF.AGId != null)
 				{
 					strSql.Append("AGId,");
-					fristr.Append("'" + AGRF.AGId + "',");
+					valuesSql.Append("'" + AGRF.AGId + "',");
 				}
 				if (AGRF.AGRPositionX != null)
 				{
 					strSql.Append("AGRPositionX,");
-					fristr.Append("'" + AGRF.AGRPositionX + "',");
+					valuesSql.Append("'" + AGRF.AGRPositionX + "',");
 				}
 				if (AGRF.AGRPositionY != null)
 				{
 					strSql.Append("AGRPositionY,");
-					fristr.Append("'" + AGRF.AGRPositionY + "',");
+					valuesSql.Append("'" + AGRF.AGRPositionY + "',");
 				}
 			}
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 		}
 
 		public void SyncHard(int ID, string DatabaseConn)
 		{
 			Model.TB_Append_Pass_Relation APRN = TB_Append_Pass_RelationBLL.GetModel(ID);//获取本地数据库SQL中的关卡连线。
 																						 //连接第二数据库
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT RelationID FROM TB_Append_Pass_Relation WHERE RelationID=" + ID).Tables[0];
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT RelationID FROM TB_Append_Pass_Relation WHERE RelationID=" + ID).Tables[0];
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Append_Pass_Relation WHERE RelationID=" + ID);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Append_Pass_Relation(");//插入关卡连线.
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			if (1 == 1)//关卡连线全部属性
 			{
 				//关卡连线自己的
 				if (APRN.RelationID != null)
 				{
 					strSql.Append("RelationID,");
-					fristr.Append("'" + APRN.RelationID + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + APRN.RelationID + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (APRN.AGId != null)
 				{
 					strSql.Append("AGId,");
-					fristr.Append("'" + APRN.AGId + "',");
+					valuesSql.Append("'" + APRN.AGId + "',");
 				}
 				if (APRN.PassName != null)
 				{
 					strSql.Append("PassName,");
-					fristr.Append("'" + SqlEscape(APRN.PassName) + "',");
+					valuesSql.Append("'" + SqlEscape(APRN.PassName) + "',");
 				}
 				if (APRN.PassDes != null)
 				{
 					strSql.Append("PassDes,");
-					fristr.Append("'" + SqlEscape(APRN.PassDes) + "',");
+					valuesSql.Append("'" + SqlEscape(APRN.PassDes) + "',");
 				}
 				if (APRN.MapX != null)
 				{
 					strSql.Append("MapX,");
-					fristr.Append("'" + APRN.MapX + "',");
+					valuesSql.Append("'" + APRN.MapX + "',");
 				}
 				if (APRN.MapY != null)
 				{
 					strSql.Append("MapY,");
-					fristr.Append("'" + APRN.MapY + "',");
+					valuesSql.Append("'" + APRN.MapY + "',");
 				}
 			}
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 																									  //关卡连线的子表，关卡，通过连线获取每个关卡。
 			IList<Model.TB_Pass> TB_Pass = TB_PassBLL.GetList("with(nolock)", "RelationID="+ID);
 			foreach (Model.TB_Pass item in TB_Pass)
 			{
 				// Each level row is replaced before its groups, goals, scenes and rewards are
 				// copied. A child always goes in after the row it refers to.
-				DataTable dsd = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT PassId FROM TB_Pass WHERE PassId=" + item.PassId).Tables[0];
-				if (dsd.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+				DataTable targetItemRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT PassId FROM TB_Pass WHERE PassId=" + item.PassId).Tables[0];
+				if (targetItemRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 					Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Pass WHERE PassId=" + item.PassId);
 
 				strSql = new StringBuilder();//把字符串变成可变字符串。
 				strSql.Append("INSERT INTO TB_Pass(");//插入关卡.
-				fristr = new StringBuilder();
-				fristr.Append(" VALUES(");
+				valuesSql = new StringBuilder();
+				valuesSql.Append(" VALUES(");
 				if (1 == 1)//关卡全部属性
 				{
 					if (item.PassId != null)
 					{
 						strSql.Append("PassId,");
-						fristr.Append("'" + item.PassId + "',");//如果此行不为空，则添加进字符串。
+						valuesSql.Append("'" + item.PassId + "',");//如果此行不为空，则添加进字符串。
 					}
 					if (item.RelationID != null)
 					{
 						strSql.Append("RelationID,");
-						fristr.Append("'" + item.RelationID + "',");
+						valuesSql.Append("'" + item.RelationID + "',");
 					}
 					if (item.AGId != null)
 					{
 						strSql.Append("AGId,");
-						fristr.Append("'" + item.AGId + "',");
+						valuesSql.Append("'" + item.AGId + "',");
 					}
 					if (item.MIId != null)
 					{
 						strSql.Append("MIId,");
-						fristr.Append("'" + item.MIId + "',");
+						valuesSql.Append("'" + item.MIId + "',");
 					}
 					if (item.PHId != null)
 					{
 						strSql.Append("PHId,");
-						fristr.Append("'" + item.PHId + "',");
+						valuesSql.Append("'" + item.PHId + "',");
 					}
 					if (item.IsMany != null)
 					{
 						strSql.Append("IsMany,");
-						fristr.Append("'" + SqlEscape(item.IsMany) + "',");
+						valuesSql.Append("'" + SqlEscape(item.IsMany) + "',");
 					}
 					if (item.MinUserNum != null)
 					{
 						strSql.Append("MinUserNum,");
-						fristr.Append("'" + item.MinUserNum + "',");
+						valuesSql.Append("'" + item.MinUserNum + "',");
 					}
 					if (item.MaxUserNum != null)
 					{
 						strSql.Append("MaxUserNum,");
-						fristr.Append("'" + item.MaxUserNum + "',");
+						valuesSql.Append("'" + item.MaxUserNum + "',");
 					}
 					if (item.IsWithPart != null)
 					{
 						strSql.Append("IsWithPart,");
-						fristr.Append("'" + SqlEscape(item.IsWithPart) + "',");
+						valuesSql.Append("'" + SqlEscape(item.IsWithPart) + "',");
 					}
 					if (item.IsHide != null)
 					{
 						strSql.Append("IsHide,");
-						fristr.Append("'" + SqlEscape(item.IsHide) + "',");
+						valuesSql.Append("'" + SqlEscape(item.IsHide) + "',");
 					}
 					if (item.Time != null)
 					{
 						strSql.Append("Time,");
-						fristr.Append("'" + item.Time + "',");
+						valuesSql.Append("'" + item.Time + "',");
 					}
 					if (item.AttackNum != null)
 					{
 						strSql.Append("AttackNum,");
-						fristr.Append("'" + item.AttackNum + "',");
+						valuesSql.Append("'" + item.AttackNum + "',");
 					}
 					if (item.IsOpen != null)
 					{
 						strSql.Append("IsOpen,");
-						fristr.Append("'" + SqlEscape(item.IsOpen) + "',");
+						valuesSql.Append("'" + SqlEscape(item.IsOpen) + "',");
 					}
 				}
-				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));
+				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));
 				//目录
 				SyncHardGroup(item.PassId, DatabaseConn);
 				//SQL通用插入方法,通过关卡获取目标，目标可复制
@@ -330,38 +330,38 @@ namespace SeldaLio.T1.Handler
 			IList<Model.TB_Pass_Group_Type> TB_PGTS = TB_Pass_Group_TypeBLL.GetList("with(nolock)", "PassId=" + PassID);//通过PassId获取对应的分组
 			foreach (Model.TB_Pass_Group_Type item in TB_PGTS)
 			{
-				DataTable dsd = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Pass_Group_Type WHERE ID=" + item.ID).Tables[0];
-				if (dsd.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+				DataTable targetItemRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Pass_Group_Type WHERE ID=" + item.ID).Tables[0];
+				if (targetItemRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 					Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Pass_Group_Type WHERE ID=" + item.ID);
 
 				StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 				strSql.Append("INSERT INTO TB_Pass_Group_Type(");
-				StringBuilder fristr = new StringBuilder();
-				fristr.Append(" VALUES(");
+				StringBuilder valuesSql = new StringBuilder();
+				valuesSql.Append(" VALUES(");
 				if (1 == 1)
 				{
 					if (item.ID != null)
 					{
 						strSql.Append("ID,");
-						fristr.Append("'" + item.ID + "',");//如果此行不为空，则添加进字符串。
+						valuesSql.Append("'" + item.ID + "',");//如果此行不为空，则添加进字符串。
 					}
 					if (item.GroupName != null)
 					{
 						strSql.Append("GroupName,");
-						fristr.Append("'" + SqlEscape(item.GroupName) + "',");
+						valuesSql.Append("'" + SqlEscape(item.GroupName) + "',");
 					}
 					if (item.PassId != null)
 					{
 						strSql.Append("PassId,");
-						fristr.Append("'" + item.PassId + "',");
+						valuesSql.Append("'" + item.PassId + "',");
 					}
 					if (item.OrderNum != null)
 					{
 						strSql.Append("OrderNum,");
-						fristr.Append("'" + item.OrderNum + "',");
+						valuesSql.Append("'" + item.OrderNum + "',");
 					}
 				}
-				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));
+				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));
 				//物资
 				SyncPass_Material(item.ID, DatabaseConn);
 			}
@@ -373,68 +373,68 @@ namespace SeldaLio.T1.Handler
 			IList<Model.TB_Pass_Material> TB_PGTS = TB_Pass_MaterialBLL.GetList("with(nolock)", "GroupID=" + GroupID);
 			foreach (Model.TB_Pass_Material item in TB_PGTS)
 			{
-				DataTable dsd = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Pass_Material WHERE ID=" + item.ID).Tables[0];
-				if (dsd.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+				DataTable targetItemRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Pass_Material WHERE ID=" + item.ID).Tables[0];
+				if (targetItemRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 					Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Pass_Material WHERE ID=" + item.ID);
 
 				StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 				strSql.Append("INSERT INTO TB_Pass_Material(");
-				StringBuilder fristr = new StringBuilder();
-				fristr.Append(" VALUES(");
+				StringBuilder valuesSql = new StringBuilder();
+				valuesSql.Append(" VALUES(");
 				if (1 == 1)
 				{
 					if (item.ID != null)
 					{
 						strSql.Append("ID,");
-						fristr.Append("'" + item.ID + "',");//如果此行不为空，则添加进字符串。
+						valuesSql.Append("'" + item.ID + "',");//如果此行不为空，则添加进字符串。
 					}
 					if (item.PassId != null)
 					{
 						strSql.Append("PassId,");
-						fristr.Append("'" + item.PassId + "',");
+						valuesSql.Append("'" + item.PassId + "',");
 					}
 					if (item.GroupID != null)
 					{
 						strSql.Append("GroupID,");
-						fristr.Append("'" + item.GroupID + "',");
+						valuesSql.Append("'" + item.GroupID + "',");
 					}
 					if (item.MIId != null)
 					{
 						strSql.Append("MIId,");
-						fristr.Append("'" + item.MIId + "',");
+						valuesSql.Append("'" + item.MIId + "',");
 					}
 					if (item.Num != null)
 					{
 						strSql.Append("Num,");
-						fristr.Append("'" + item.Num + "',");
+						valuesSql.Append("'" + item.Num + "',");
 					}
 					if (item.XPoint != null)
 					{
 						strSql.Append("XPoint,");
-						fristr.Append("'" + item.XPoint + "',");
+						valuesSql.Append("'" + item.XPoint + "',");
 					}
 					if (item.YPoint != null)
 					{
 						strSql.Append("YPoint,");
-						fristr.Append("'" + item.YPoint + "',");
+						valuesSql.Append("'" + item.YPoint + "',");
 					}
 					if (item.MinStopTIme != null)
 					{
 						strSql.Append("MinStopTIme,");
-						fristr.Append("'" + item.MinStopTIme + "',");
+						valuesSql.Append("'" + item.MinStopTIme + "',");
 					}
 					if (item.MaxStopTIme != null)
 					{
 						strSql.Append("MaxStopTIme,");
-						fristr.Append("'" + item.MaxStopTIme + "',");
+						valuesSql.Append("'" + item.MaxStopTIme + "',");
 					}
 					if (item.WalkPoint != null)
 					{
 						strSql.Append("WalkPoint,");
-						fristr.Append("'" + SqlEscape(item.WalkPoint) + "',");
+						valuesSql.Append("'" + SqlEscape(item.WalkPoint) + "',");
 					}
 				}
-				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));
+				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));
 			}
 		}
 
@@ -448,39 +448,39 @@ namespace SeldaLio.T1.Handler
 			foreach (Model.TB_Pass_Part item in TB_Pass_Parts)
 			{
 				//将获取到的全部值插入传过来的SQL语句中。
-				DataTable dsd = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT PPId FROM TB_Pass_Part WHERE PPId=" + item.PPId).Tables[0];
-				if (dsd.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+				DataTable targetItemRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT PPId FROM TB_Pass_Part WHERE PPId=" + item.PPId).Tables[0];
+				if (targetItemRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 					Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Pass_Part WHERE PPId=" + item.PPId);
 
 				StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 
 				strSql.Append("INSERT INTO TB_Pass_Part(");//插入通关目标.
-				StringBuilder fristr = new StringBuilder();
-				fristr.Append(" VALUES(");
+				StringBuilder valuesSql = new StringBuilder();
+				valuesSql.Append(" VALUES(");
 				if (1 == 1)//域属性，可为空
 				{
 					if (item.PPId != null)
 					{
 						strSql.Append("PPId,");
-						fristr.Append("'" + item.PPId + "',");//如果此行不为空，则添加进字符串。
+						valuesSql.Append("'" + item.PPId + "',");//如果此行不为空，则添加进字符串。
 					}
 					if (item.PPName != null)
 					{
 						strSql.Append("PPName,");
-						fristr.Append("'" + SqlEscape(item.PPName) + "',");
+						valuesSql.Append("'" + SqlEscape(item.PPName) + "',");
 					}
 					if (item.PassId != null)
 					{
 						strSql.Append("PassId,");
-						fristr.Append("'" + item.PassId + "',");
+						valuesSql.Append("'" + item.PassId + "',");
 					}
 					if (item.PPSort != null)
 					{
 						strSql.Append("PPSort,");
-						fristr.Append("'" + item.PPSort + "',");
+						valuesSql.Append("'" + item.PPSort + "',");
 					}
 				}
-				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));
+				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));
 
 
 
@@ -503,125 +503,125 @@ namespace SeldaLio.T1.Handler
 		{
 			Model.TB_Scene_Info STN = TB_Scene_InfoBLL.GetModel(SIId);//获取本地数据库SQL中的场景。
 																	  //连接第二数据库
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT SIId FROM TB_Scene_Info WHERE SIId=" + SIId).Tables[0];
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT SIId FROM TB_Scene_Info WHERE SIId=" + SIId).Tables[0];
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Scene_Info WHERE SIId=" + SIId);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Scene_Info(");//插入场景
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			if (1 == 1)//场景全部属性
 			{
 				if (STN.SIId != null)
 				{
 					strSql.Append("SIId,");
-					fristr.Append("'" + STN.SIId + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + STN.SIId + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (STN.NpcdId != null)
 				{
 					strSql.Append("NpcdId,");
-					fristr.Append("'" + STN.NpcdId + "',");
+					valuesSql.Append("'" + STN.NpcdId + "',");
 				}
 				if (STN.Type != null)
 				{
 					strSql.Append("Type,");
-					fristr.Append("'" + SqlEscape(STN.Type) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.Type) + "',");
 				}
 				if (STN.StartSay != null)
 				{
 					strSql.Append("StartSay,");
-					fristr.Append("'" + SqlEscape(STN.StartSay) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.StartSay) + "',");
 				}
 				if (STN.Template != null)
 				{
 					strSql.Append("Template,");
-					fristr.Append("'" + SqlEscape(STN.Template) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.Template) + "',");
 				}
 				if (STN.SayType != null)
 				{
 					strSql.Append("SayType,");
-					fristr.Append("'" + SqlEscape(STN.SayType) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.SayType) + "',");
 				}
 				if (STN.TaskID != null)
 				{
 					strSql.Append("TaskID,");
-					fristr.Append("'" + STN.TaskID + "',");
+					valuesSql.Append("'" + STN.TaskID + "',");
 				}
 				if (STN.VidioUrl != null)
 				{
 					strSql.Append("VidioUrl,");
-					fristr.Append("'" + SqlEscape(STN.VidioUrl) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.VidioUrl) + "',");
 				}
 				if (STN.PicUrl != null)
 				{
 					strSql.Append("PicUrl,");
-					fristr.Append("'" + SqlEscape(STN.PicUrl) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.PicUrl) + "',");
 				}
 				if (STN.Remark != null)
 				{
 					strSql.Append("Remark,");
-					fristr.Append("'" + SqlEscape(STN.Remark) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.Remark) + "',");
 				}
 				if (STN.coutent != null)
 				{
 					strSql.Append("coutent,");
-					fristr.Append("'" + SqlEscape(STN.coutent) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.coutent) + "',");
 				}
 				if (STN.Des != null)
 				{
 					strSql.Append("Des,");
-					fristr.Append("'" + SqlEscape(STN.Des) + "',");
+					valuesSql.Append("'" + SqlEscape(STN.Des) + "',");
 				}
 			}
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 			//场景选择，传过来一个ID对应所有相关，来插入场景信息
 			IList<Model.TB_Scene_Sel_Info> TB_Scene_Sel_Infos = TB_Scene_Sel_InfoBLL.GetList("with(nolock)", "SceneId=" + SIId);
 			foreach (Model.TB_Scene_Sel_Info item in TB_Scene_Sel_Infos)
 			{
 
-				ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Scene_Sel_Info WHERE ID=" + item.ID).Tables[0];
-				if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+				targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Scene_Sel_Info WHERE ID=" + item.ID).Tables[0];
+				if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 					Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Scene_Sel_Info WHERE ID=" + item.ID);
 
 				strSql = new StringBuilder();//把字符串变成可变字符串。
 				strSql.Append("INSERT INTO TB_Scene_Sel_Info(");//插入场景选择
-				 fristr = new StringBuilder();
-				fristr.Append(" VALUES(");
+				 valuesSql = new StringBuilder();
+				valuesSql.Append(" VALUES(");
 				if (1 == 1)//场景全部属性,此属性为场景对话的类的属性。
 				{
 					if (item.ID != null)
 					{
 						strSql.Append("ID,");
-						fristr.Append("'" + item.ID + "',");//如果此行不为空，则添加进字符串。
+						valuesSql.Append("'" + item.ID + "',");//如果此行不为空，则添加进字符串。
 					}
 					if (item.SceneId != null)
 					{
 						strSql.Append("SceneId,");
-						fristr.Append("'" + item.SceneId + "',");
+						valuesSql.Append("'" + item.SceneId + "',");
 					}
 					if (item.Coutent != null)
 					{
 						strSql.Append("Coutent,");
-						fristr.Append("'" + SqlEscape(item.Coutent) + "',");
+						valuesSql.Append("'" + SqlEscape(item.Coutent) + "',");
 					}
 					if (item.NextID != null)
 					{
 						strSql.Append("NextID,");
-						fristr.Append("'" + item.NextID + "',");
+						valuesSql.Append("'" + item.NextID + "',");
 					}
 					if (item.Event != null)
 					{
 						strSql.Append("Event,");
-						fristr.Append("'" + SqlEscape(item.Event) + "',");
+						valuesSql.Append("'" + SqlEscape(item.Event) + "',");
 					}
 					if (item.Url != null)
 					{
 						strSql.Append("Url,");
-						fristr.Append("'" + SqlEscape(item.Url) + "',");
+						valuesSql.Append("'" + SqlEscape(item.Url) + "',");
 					}
 				}
-				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 			}
 		}
 
@@ -631,68 +631,68 @@ namespace SeldaLio.T1.Handler
 		public void SyncMB(int ID, string DatabaseConn)
 		{
 			Model.TB_Gloabal_Task_Target GTT = TB_Gloabal_Task_TargetBLL.GetModel(ID);//获取本地数据库SQL中的目标。
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Gloabal_Task_Target WHERE ID=" + ID).Tables[0];
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Gloabal_Task_Target WHERE ID=" + ID).Tables[0];
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Gloabal_Task_Target WHERE ID=" + ID);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Gloabal_Task_Target(");//插入目标
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			if (1 == 1)//目标全部属性
 			{
 				if (GTT.ID != null)
 				{
 					strSql.Append("ID,");
-					fristr.Append("'" + GTT.ID + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + GTT.ID + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (GTT.TaskOrNpc != null)
 				{
 					strSql.Append("TaskOrNpc,");
-					fristr.Append("'" + SqlEscape(GTT.TaskOrNpc) + "',");
+					valuesSql.Append("'" + SqlEscape(GTT.TaskOrNpc) + "',");
 				}
 				if (GTT.TaskID != null)
 				{
 					strSql.Append("TaskID,");
-					fristr.Append("'" + GTT.TaskID + "',");
+					valuesSql.Append("'" + GTT.TaskID + "',");
 				}
 				if (GTT.SortId != null)
 				{
 					strSql.Append("SortId,");
-					fristr.Append("'" + GTT.SortId + "',");
+					valuesSql.Append("'" + GTT.SortId + "',");
 				}
 				if (GTT.ObjId != null)
 				{
 					strSql.Append("ObjId,");
-					fristr.Append("'" + SqlEscape(GTT.ObjId) + "',");
+					valuesSql.Append("'" + SqlEscape(GTT.ObjId) + "',");
 				}
 				if (GTT.Obj_Att_Id != null)
 				{
 					strSql.Append("Obj_Att_Id,");
-					fristr.Append("'" + GTT.Obj_Att_Id + "',");
+					valuesSql.Append("'" + GTT.Obj_Att_Id + "',");
 				}
 				if (GTT.Judge_Type != null)
 				{
 					strSql.Append("Judge_Type,");
-					fristr.Append("'" + SqlEscape(GTT.Judge_Type) + "',");
+					valuesSql.Append("'" + SqlEscape(GTT.Judge_Type) + "',");
 				}
 				if (GTT.Att_Val != null)
 				{
 					strSql.Append("Att_Val,");
-					fristr.Append("'" + GTT.Att_Val + "',");
+					valuesSql.Append("'" + GTT.Att_Val + "',");
 				}
 				if (GTT.Is_View != null)
 				{
 					strSql.Append("Is_View,");
-					fristr.Append("'" + SqlEscape(GTT.Is_View) + "',");
+					valuesSql.Append("'" + SqlEscape(GTT.Is_View) + "',");
 				}
 				if (GTT.GropuID != null)
 				{
 					strSql.Append("GropuID,");
-					fristr.Append("'" + GTT.GropuID + "',");
+					valuesSql.Append("'" + GTT.GropuID + "',");
 				}
 			}
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 		}
 		/// <summary>
 		/// Copies one reward row. The region only groups the target-database steps.
@@ -701,70 +701,70 @@ namespace SeldaLio.T1.Handler
 		{
 			Model.TB_Pass_Reward JJG = TB_Pass_RewardBLL.GetModel(ID);//获取本地数据库SQL中的奖励。
 			#region 连接到第二个数据库
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Pass_Reward WHERE ID=" + ID).Tables[0];
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT ID FROM TB_Pass_Reward WHERE ID=" + ID).Tables[0];
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Pass_Reward WHERE ID=" + ID);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Pass_Reward(");//插入奖励
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			if (1 == 1)//奖励全部属性
 			{
 				if (JJG.ID != null)
 				{
 					strSql.Append("ID,");
-					fristr.Append("'" + JJG.ID + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + JJG.ID + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (JJG.TaskOrPass != null)
 				{
 					strSql.Append("TaskOrPass,");
-					fristr.Append("'" + SqlEscape(JJG.TaskOrPass) + "',");
+					valuesSql.Append("'" + SqlEscape(JJG.TaskOrPass) + "',");
 				}
 				if (JJG.TypeID != null)
 				{
 					strSql.Append("TypeID,");
-					fristr.Append("'" + JJG.TypeID + "',");
+					valuesSql.Append("'" + JJG.TypeID + "',");
 				}
 				if (JJG.SortId != null)
 				{
 					strSql.Append("SortId,");
-					fristr.Append("'" + JJG.SortId + "',");
+					valuesSql.Append("'" + JJG.SortId + "',");
 				}
 				if (JJG.ObjId != null)
 				{
 					strSql.Append("ObjId,");
 					// ObjId is written here without escaping, unlike the text fields nearby, so it
 					// is put straight into the quoted literal.
-					fristr.Append("'" + JJG.ObjId + "',");
+					valuesSql.Append("'" + JJG.ObjId + "',");
 				}
 				if (JJG.JudgeType != null)
 				{
 					strSql.Append("JudgeType,");
-					fristr.Append("'" + SqlEscape(JJG.JudgeType) + "',");
+					valuesSql.Append("'" + SqlEscape(JJG.JudgeType) + "',");
 				}
 				if (JJG.ObjOrAtt != null)
 				{
 					strSql.Append("ObjOrAtt,");
-					fristr.Append("'" + SqlEscape(JJG.ObjOrAtt) + "',");
+					valuesSql.Append("'" + SqlEscape(JJG.ObjOrAtt) + "',");
 				}
 				if (JJG.ObjAttId != null)
 				{
 					strSql.Append("ObjAttId,");
-					fristr.Append("'" + JJG.ObjAttId + "',");
+					valuesSql.Append("'" + JJG.ObjAttId + "',");
 				}
 				if (JJG.AttVal != null)
 				{
 					strSql.Append("AttVal,");
-					fristr.Append("'" + JJG.AttVal + "',");
+					valuesSql.Append("'" + JJG.AttVal + "',");
 				}
 				if (JJG.IsView != null)
 				{
 					strSql.Append("IsView,");
-					fristr.Append("'" + SqlEscape(JJG.IsView) + "',");
+					valuesSql.Append("'" + SqlEscape(JJG.IsView) + "',");
 				}
 			}
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 			#endregion
 		}
 
@@ -775,28 +775,28 @@ namespace SeldaLio.T1.Handler
 		public void SyncNPC(int ID, string DatabaseConn)
 		{
 			Model.TB_Npc NPC = TB_NpcBLL.GetModel(ID);//获取本地数据库SQL中的NPC。
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT NpcId FROM TB_Npc WHERE NpcId=" + ID).Tables[0];
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT NpcId FROM TB_Npc WHERE NpcId=" + ID).Tables[0];
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Npc WHERE NpcId=" + ID);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Npc(");//插入NPC
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			if (1 == 1)//NPC全部属性
 			{
 				if (NPC.NpcId != null)
 				{
 					strSql.Append("NpcId,");
-					fristr.Append("'" + NPC.NpcId + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + NPC.NpcId + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (NPC.NpcName != null)
 				{
 					strSql.Append("NpcName,");
-					fristr.Append("'" + SqlEscape(NPC.NpcName) + "',");
+					valuesSql.Append("'" + SqlEscape(NPC.NpcName) + "',");
 				}
 			}
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 		}
 
 		/// <summary>
@@ -805,48 +805,48 @@ namespace SeldaLio.T1.Handler
 		public void SyncMaterial(int ID, string DatabaseConn)
 		{
 			Model.TB_Material_Type MT = TB_Material_TypeBLL.GetModel(ID);//获取本地数据库SQL中的物资类型。
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT MIId FROM TB_Material_Type WHERE MIId=" + ID).Tables[0];
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT MIId FROM TB_Material_Type WHERE MIId=" + ID).Tables[0];
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Material_Type WHERE MIId=" + ID);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Material_Type(");//插入物资类型
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			if (1 == 1)//物资类型全部属性
 			{
 				if (MT.MIId != null)
 				{
 					strSql.Append("MIId,");
-					fristr.Append("'" + MT.MIId + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + MT.MIId + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (MT.MaterialId != null)
 				{
 					strSql.Append("MaterialId,");
-					fristr.Append("'" + MT.MaterialId + "',");
+					valuesSql.Append("'" + MT.MaterialId + "',");
 				}
 				if (MT.MIName != null)
 				{
 					strSql.Append("MIName,");
-					fristr.Append("'" + SqlEscape(MT.MIName) + "',");
+					valuesSql.Append("'" + SqlEscape(MT.MIName) + "',");
 				}
 				if (MT.MIDes != null)
 				{
 					strSql.Append("MIDes,");
-					fristr.Append("'" + SqlEscape(MT.MIDes) + "',");
+					valuesSql.Append("'" + SqlEscape(MT.MIDes) + "',");
 				}
 				if (MT.SortId != null)
 				{
 					strSql.Append("SortId,");
-					fristr.Append("'" + MT.SortId + "',");
+					valuesSql.Append("'" + MT.SortId + "',");
 				}
 				if (MT.ObjId != null)
 				{
 					strSql.Append("ObjId,");
-					fristr.Append("'" + MT.ObjId + "',");
+					valuesSql.Append("'" + MT.ObjId + "',");
 				}
 			}
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 		}
 
 		/// <summary>
@@ -860,48 +860,48 @@ namespace SeldaLio.T1.Handler
 			// so a stale child ID is skipped instead of failing.
 			if (Materia == null)
 				return;
-			DataTable ds = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT MaterialId FROM TB_Material WHERE MaterialId=" + ID).Tables[0];
-			if (ds.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
+			DataTable targetRows = Common.Database.ExecuteDataset(DatabaseConn, CommandType.Text, "SELECT MaterialId FROM TB_Material WHERE MaterialId=" + ID).Tables[0];
+			if (targetRows.Rows.Count > 0)//根据传过来的ID。查询对应的数据库的列是否存在，如果为真，就把此行删除。
 				Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, "DELETE FROM TB_Material WHERE MaterialId=" + ID);
 
 			StringBuilder strSql = new StringBuilder();//把字符串变成可变字符串。
 			strSql.Append("INSERT INTO TB_Material(");//插入物资
-			StringBuilder fristr = new StringBuilder();
-			fristr.Append(" VALUES(");
+			StringBuilder valuesSql = new StringBuilder();
+			valuesSql.Append(" VALUES(");
 			if (1 == 1)//物资全部属性
 			{
 				if (Materia.MaterialId != null)
 				{
 					strSql.Append("MaterialId,");
-					fristr.Append("'" + Materia.MaterialId + "',");//如果此行不为空，则添加进字符串。
+					valuesSql.Append("'" + Materia.MaterialId + "',");//如果此行不为空，则添加进字符串。
 				}
 				if (Materia.MaterialName != null)
 				{
 					strSql.Append("MaterialName,");
-					fristr.Append("'" + SqlEscape(Materia.MaterialName) + "',");
+					valuesSql.Append("'" + SqlEscape(Materia.MaterialName) + "',");
 				}
 				if (Materia.MaterialDes != null)
 				{
 					strSql.Append("MaterialDes,");
-					fristr.Append("'" + SqlEscape(Materia.MaterialDes) + "',");
+					valuesSql.Append("'" + SqlEscape(Materia.MaterialDes) + "',");
 				}
 				if (Materia.IsCommon != null)
 				{
 					strSql.Append("IsCommon,");
-					fristr.Append("'" + SqlEscape(Materia.IsCommon) + "',");
+					valuesSql.Append("'" + SqlEscape(Materia.IsCommon) + "',");
 				}
 				if (Materia.IsMap != null)
 				{
 					strSql.Append("IsMap,");
-					fristr.Append("'" + SqlEscape(Materia.IsMap) + "',");
+					valuesSql.Append("'" + SqlEscape(Materia.IsMap) + "',");
 				}
 				if (Materia.ParentId != null)
 				{
 					strSql.Append("ParentId,");
-					fristr.Append("'" + Materia.ParentId + "',");
+					valuesSql.Append("'" + Materia.ParentId + "',");
 				}
 			}
-			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, fristr));//追加插入的SQL语句
+			Common.Database.ExecuteNonQuery(DatabaseConn, CommandType.Text, GetStrSQL(strSql, valuesSql));//追加插入的SQL语句
 																									  //物资类型
 			IList<Model.TB_Material_Type> MT = TB_Material_TypeBLL.GetList("with(nolock)", "MaterialId=" + ID);
 			foreach (Model.TB_Material_Type item in MT)
@@ -927,19 +927,19 @@ namespace SeldaLio.T1.Handler
 		/// </summary>
 		public string GetStrSQL(StringBuilder insert, StringBuilder value)
 		{
-			string str = insert.ToString();
-			string str2 = value.ToString();
+			string insertSql = insert.ToString();
+			string valuesSql = value.ToString();
 			// Drops the trailing comma that every column append leaves. Example: "INSERT INTO
 			// T(A,B," becomes "INSERT INTO T(A,B" before ") " is added. If no column was appended,
 			// the bare "(" is dropped instead and the statement is malformed.
-			str = str.Substring(0, str.Length - 1);
-			str += ") ";
+			insertSql = insertSql.Substring(0, insertSql.Length - 1);
+			insertSql += ") ";
 			// Same trim on the values side. " VALUES('1','x'," becomes " VALUES('1','x'" and then
 			// gets its closing ")".
-			str2 = str2.Substring(0, str2.Length - 1);
-			str2 += ")";
-			str += str2;
-			return str;
+			valuesSql = valuesSql.Substring(0, valuesSql.Length - 1);
+			valuesSql += ")";
+			insertSql += valuesSql;
+			return insertSql;
 		}
 
 		//文本值中的单引号转义，防止SQL拼接出错
