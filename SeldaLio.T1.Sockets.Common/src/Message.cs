@@ -205,19 +205,18 @@ namespace SeldaLio.T1.Sockets.Common
         /// <param name="offsetIndex"></param>
         public int GetShort(int offsetIndex)
         {
-            byte[] tempbash = new byte[2];
+            byte[] valueBytes = new byte[2];
             // Offsets are relative to the end of the 8-byte header and length prefix (pgLeng). For
             // example, offsetIndex 0 reads bodyBytes[8..9]. This assumes bodyBytes holds the full
             // packet including its prefix.
-            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, tempbash, 0, 2);
+            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, valueBytes, 0, 2);
             // Reversing on a little-endian host treats the stored bytes as big-endian (network
             // order). For example, bytes 00 2A read as 42.
             if (BitConverter.IsLittleEndian)
-                Array.Reverse(tempbash);
+                Array.Reverse(valueBytes);
             // The value is read as unsigned, so results range from 0 to 65535 and never come out
             // negative.
-            int recordlength = BitConverter.ToUInt16(tempbash, 0);
-            return recordlength;
+            return BitConverter.ToUInt16(valueBytes, 0);
         }
         /// <summary>
         /// 读取四个字节数
@@ -225,12 +224,11 @@ namespace SeldaLio.T1.Sockets.Common
         /// <param name="offsetIndex"></param>
         public int GetInt(int offsetIndex)
         {
-            byte[] tempbash = new byte[4];
-            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, tempbash, 0, 4);
+            byte[] valueBytes = new byte[4];
+            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, valueBytes, 0, 4);
             if (BitConverter.IsLittleEndian)
-                Array.Reverse(tempbash);
-            int recordlength = BitConverter.ToInt32(tempbash, 0);
-            return recordlength;
+                Array.Reverse(valueBytes);
+            return BitConverter.ToInt32(valueBytes, 0);
         }
         /// <summary>
         /// 读取八个字节数
@@ -238,12 +236,11 @@ namespace SeldaLio.T1.Sockets.Common
         /// <param name="offsetIndex"></param>
         public long GetLong(int offsetIndex)
         {
-            byte[] tempbash = new byte[8];
-            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, tempbash, 0, 8);
+            byte[] valueBytes = new byte[8];
+            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, valueBytes, 0, 8);
             if (BitConverter.IsLittleEndian)
-                Array.Reverse(tempbash);
-            long recordlength = BitConverter.ToInt64(tempbash, 0);
-            return recordlength;
+                Array.Reverse(valueBytes);
+            return BitConverter.ToInt64(valueBytes, 0);
         }
         /// <summary>
         /// 读取布尔型的
@@ -251,12 +248,11 @@ namespace SeldaLio.T1.Sockets.Common
         /// <param name="offsetIndex"></param>
         public bool GetBool(int offsetIndex)
         {
-            byte[] tempbash = new byte[2];
-            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, tempbash, 0, 2);
+            byte[] valueBytes = new byte[2];
+            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, valueBytes, 0, 2);
             if (BitConverter.IsLittleEndian)
-                Array.Reverse(tempbash);
-            bool isertemp = BitConverter.ToBoolean(tempbash, 0);
-            return isertemp;
+                Array.Reverse(valueBytes);
+            return BitConverter.ToBoolean(valueBytes, 0);
         }
         /// <summary>
         /// 读取字符串信息
@@ -265,11 +261,10 @@ namespace SeldaLio.T1.Sockets.Common
         /// <param name="count"></param>
         public string GetString(int offsetIndex, int count)
         {
-            byte[] tempbash = new byte[count];
-            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, tempbash, 0, count);
+            byte[] valueBytes = new byte[count];
+            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, valueBytes, 0, count);
             // Decodes the bytes as UTF-8, the encoding AddString writes.
-            string backstr = Encoding.UTF8.GetString(tempbash, 0, count);
-            return backstr;
+            return Encoding.UTF8.GetString(valueBytes, 0, count);
         }
         /// <summary>
         /// 读取对象信息
@@ -278,16 +273,14 @@ namespace SeldaLio.T1.Sockets.Common
         /// <param name="count"></param>
         public object GetObject(int offsetIndex, int count)
         {
-            byte[] tempbash = new byte[count];
-            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, tempbash, 0, count);
+            byte[] valueBytes = new byte[count];
+            Buffer.BlockCopy(bodyBytes, offsetIndex + this.pgLeng, valueBytes, 0, count);
 
             // Only the count bytes copied out are handed to AMF3, so count must cover the complete
             // serialized object.
-            MemoryStream assdemo = new MemoryStream(tempbash, 0, tempbash.Length);
-            ByteArray as_bytearray = new ByteArray(assdemo);
-            object rsobj = as_bytearray.ReadObject();
-
-            return rsobj;
+            MemoryStream stream = new MemoryStream(valueBytes, 0, valueBytes.Length);
+            ByteArray byteArray = new ByteArray(stream);
+            return byteArray.ReadObject();
         }
         #endregion
 
@@ -300,21 +293,21 @@ namespace SeldaLio.T1.Sockets.Common
         {
             try
             {
-                byte[] intheader = BitConverter.GetBytes(header);
-                byte[] intlength = BitConverter.GetBytes(this.length);
+                byte[] headerBytes = BitConverter.GetBytes(header);
+                byte[] lengthBytes = BitConverter.GetBytes(this.length);
                 // The packet layout is a 4-byte header, then a 4-byte length, then the body.
                 // Dereferencing bodyBytes here means an empty message with null bodyBytes throws
                 // and ends in the catch, returning null.
-                byte[] nernel = new byte[this.bodyBytes.Length + intheader.Length + intlength.Length];
+                byte[] packet = new byte[this.bodyBytes.Length + headerBytes.Length + lengthBytes.Length];
 
-                if ((intheader == null) || (intlength == null) || (this.bodyBytes == null)) { return null; }
+                if ((headerBytes == null) || (lengthBytes == null) || (this.bodyBytes == null)) { return null; }
 
-                intheader.CopyTo(nernel, 0);
-                intlength.CopyTo(nernel, intheader.Length);
+                headerBytes.CopyTo(packet, 0);
+                lengthBytes.CopyTo(packet, headerBytes.Length);
                 // The length field is written from the length property, not from bodyBytes.Length.
-                this.bodyBytes.CopyTo(nernel, intheader.Length + intlength.Length);
+                this.bodyBytes.CopyTo(packet, headerBytes.Length + lengthBytes.Length);
 
-                return nernel;
+                return packet;
             }
             catch (Exception ex)
             {
