@@ -43,8 +43,8 @@ namespace SeldaLio.T1.Sockets.Common
         }
         public static bool CheckRoomName(string name)
         {
-            var a = from room in rooms where room.Value.name == name select room.Value;
-            var roomList = a.ToList<Room>();
+            var matches = from room in rooms where room.Value.name == name select room.Value;
+            var roomList = matches.ToList<Room>();
             if (roomList.Count > 0)
             {
                 return true;
@@ -55,8 +55,8 @@ namespace SeldaLio.T1.Sockets.Common
 
         public static ReclamationFireRoom Get(long id)
         {
-            var a = from roominfo in rooms where roominfo.Value.id == id select roominfo.Value;
-            var roomList = a.ToList();
+            var matches = from roominfo in rooms where roominfo.Value.id == id select roominfo.Value;
+            var roomList = matches.ToList();
             if (roomList.Count > 0)
             {
                 return roomList[0];
@@ -70,8 +70,8 @@ namespace SeldaLio.T1.Sockets.Common
 
         public static ReclamationFireRoom GetByPassIDAndRoomID(int id, long roomID)
         {
-            var a = from roominfo in rooms where roominfo.Value.PassId == id && roominfo.Value.ReclamationRoomID==roomID select roominfo.Value;
-            var roomList = a.ToList();
+            var matches = from roominfo in rooms where roominfo.Value.PassId == id && roominfo.Value.ReclamationRoomID==roomID select roominfo.Value;
+            var roomList = matches.ToList();
             if (roomList.Count > 0)
             {
                 return roomList[0];

@@ -57,11 +57,11 @@ namespace SeldaLio.T1.Sockets.Common
         /// <returns></returns>
         public static bool CheckRoomName(String name)
         {
-            var roomIDs = from room in rooms
+            var matches = from room in rooms
                           where room.Value.name == name
                           select room.Value;
 
-            List<Room> roomList = roomIDs.ToList<Room>();
+            List<Room> roomList = matches.ToList<Room>();
 
             if (roomList.Count > 0)
             {
@@ -75,11 +75,11 @@ namespace SeldaLio.T1.Sockets.Common
         /// <param name="id"></param>
         public static TaskFireRoom Get(long id)
         {
-            var roomIDs = from roominfo in rooms
+            var matches = from roominfo in rooms
                           where roominfo.Value.id == id
                           select roominfo.Value;
 
-            List<TaskFireRoom> roomList = roomIDs.ToList<TaskFireRoom>();
+            List<TaskFireRoom> roomList = matches.ToList<TaskFireRoom>();
 
             if (roomList.Count > 0)
             {
@@ -94,11 +94,11 @@ namespace SeldaLio.T1.Sockets.Common
         {
             // Matches both stage (PassId) and parent quest room; when several match, the first in
             // enumeration order wins.
-            var roomIDs = from roominfo in rooms
+            var matches = from roominfo in rooms
                           where roominfo.Value.PassId == id && roominfo.Value.TaskRoomID==roomID
                           select roominfo.Value;
 
-            List<TaskFireRoom> roomList = roomIDs.ToList<TaskFireRoom>();
+            List<TaskFireRoom> roomList = matches.ToList<TaskFireRoom>();
 
             if (roomList.Count > 0)
             {

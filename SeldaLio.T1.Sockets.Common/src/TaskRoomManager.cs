@@ -77,11 +77,11 @@ namespace SeldaLio.T1.Sockets.Common
         {
             // Exact, case-sensitive name match across all quest rooms; true means the name is
             // already in use.
-            var roomIDs = from room in rooms
+            var matches = from room in rooms
                           where room.Value.name == name
                           select room.Value;
 
-            List<Room> roomList = roomIDs.ToList<Room>();
+            List<Room> roomList = matches.ToList<Room>();
 
             if (roomList.Count > 0)
             {
@@ -97,11 +97,11 @@ namespace SeldaLio.T1.Sockets.Common
         {
             // Scans every room and compares the stored id rather than looking up the key; returns
             // null when nothing matches.
-            var roomIDs = from roominfo in rooms
+            var matches = from roominfo in rooms
                           where roominfo.Value.id == id
                           select roominfo.Value;
 
-            List<TaskRoom> roomList = roomIDs.ToList<TaskRoom>();
+            List<TaskRoom> roomList = matches.ToList<TaskRoom>();
 
             if (roomList.Count > 0)
             {
@@ -116,11 +116,11 @@ namespace SeldaLio.T1.Sockets.Common
         {
             // When several rooms match both stage and country, the first in dictionary enumeration
             // order is returned.
-            var roomIDs = from roominfo in rooms
+            var matches = from roominfo in rooms
                           where roominfo.Value.ReclamationID==AGId && roominfo.Value.CountryId == CountryId
                           select roominfo.Value;
 
-            List<TaskRoom> roomList = roomIDs.ToList<TaskRoom>();
+            List<TaskRoom> roomList = matches.ToList<TaskRoom>();
 
             if (roomList.Count > 0)
             {

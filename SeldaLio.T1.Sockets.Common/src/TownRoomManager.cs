@@ -58,8 +58,8 @@ namespace SeldaLio.T1.Sockets.Common
         }
         public static bool CheckRoomName(string name)
         {
-            var a = from room in rooms where room.Value.name == name select room.Value;
-            var roomList = a.ToList<Room>();
+            var matches = from room in rooms where room.Value.name == name select room.Value;
+            var roomList = matches.ToList<Room>();
             if (roomList.Count > 0)
             {
                 return true;
@@ -70,8 +70,8 @@ namespace SeldaLio.T1.Sockets.Common
 
         public static TownRoom Get(long id)
         {
-            var a = from roominfo in rooms where roominfo.Value.id == id select roominfo.Value;
-            var roomList = a.ToList();
+            var matches = from roominfo in rooms where roominfo.Value.id == id select roominfo.Value;
+            var roomList = matches.ToList();
             if (roomList.Count > 0)
             {
                 return roomList[0];
@@ -86,8 +86,8 @@ namespace SeldaLio.T1.Sockets.Common
         public static TownRoom GetRoom(long SysCityId)
         {
 
-            var a = from item in rooms where item.Value.SysCityId == SysCityId select item.Value;
-            return a.DefaultIfEmpty(null).First(); 
+            var matches = from item in rooms where item.Value.SysCityId == SysCityId select item.Value;
+            return matches.DefaultIfEmpty(null).First(); 
         }
         public static IList<FightTeam> GetFightTeam(long RoomID)
         {
