@@ -32,8 +32,8 @@ namespace SeldaLio.T1.Controller
             // A request counts as AJAX if X-Requested-With is XMLHttpRequest, the IsAjax header is
             // "true", or form field __MVCASYNCPOST is "true", ignoring case. The XOR with !IsAjax
             // flips the result when IsAjax is false.
-            var isValidDger = (XHttpReq.ToLower() == "xmlhttprequest" || TestflgInRequestHeader.ToLower() == "true" || TestflgInForm.ToLower() == "true") ^ !IsAjax;
-            return isValidDger && string.Equals(actionName, methodInfo.Name, StringComparison.OrdinalIgnoreCase);
+            var requestMatches = (XHttpReq.ToLower() == "xmlhttprequest" || TestflgInRequestHeader.ToLower() == "true" || TestflgInForm.ToLower() == "true") ^ !IsAjax;
+            return requestMatches && string.Equals(actionName, methodInfo.Name, StringComparison.OrdinalIgnoreCase);
         }
     }
 }
