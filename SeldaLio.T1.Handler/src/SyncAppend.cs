@@ -316,9 +316,9 @@ namespace SeldaLio.T1.Handler
 				}
 				//奖励，通过关卡获取对应的奖励。奖励可复制
 				IList<Model.TB_Pass_Reward> TB_Pass_Rewards = TB_Pass_RewardBLL.GetList("with(nolock)", "TaskOrPass in('2','4','5','6') and TypeID=" + item.PassId);
-				foreach (Model.TB_Pass_Reward item1 in TB_Pass_Rewards)
+				foreach (Model.TB_Pass_Reward reward in TB_Pass_Rewards)
 				{
-					SyncJL(item1.ID, DatabaseConn);
+					SyncJL(reward.ID, DatabaseConn);
 				}
 			}
 		}
@@ -486,15 +486,15 @@ namespace SeldaLio.T1.Handler
 
 				//获取对应NPC的列表，传过去给专门获取NPC的方法。
 				IList<Model.TB_Scene_Info> TB_Scene_InfoS = TB_Scene_InfoBLL.GetList("with(nolock)", "Type=3 and TaskID=" + item.PPId);//获取ID为任务值的场景，根据任务值筛选出全部的NPC。
-				foreach (Model.TB_Scene_Info item1 in TB_Scene_InfoS)
+				foreach (Model.TB_Scene_Info scene in TB_Scene_InfoS)
 				{
-					SyncTB_Scene_Info((int)item1.SIId, DatabaseConn);
+					SyncTB_Scene_Info((int)scene.SIId, DatabaseConn);
 				}
 				//这个是通关目标所对应的目标，可以复制。
 				IList<Model.TB_Gloabal_Task_Target> TB_Gloabal_Task_Targets = TB_Gloabal_Task_TargetBLL.GetList("with(nolock)", "TaskOrNpc='5' and TaskID=" + item.PPId);//TaskOrNpc='5'表示通关目标，task表示通关目标ID
-				foreach (Model.TB_Gloabal_Task_Target item1 in TB_Gloabal_Task_Targets)
+				foreach (Model.TB_Gloabal_Task_Target target in TB_Gloabal_Task_Targets)
 				{
-					SyncMB((int)item1.ID, DatabaseConn);
+					SyncMB((int)target.ID, DatabaseConn);
 				}
 			}
 		}

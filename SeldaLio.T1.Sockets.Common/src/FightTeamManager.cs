@@ -97,13 +97,13 @@ namespace SeldaLio.T1.Sockets.Common
         }
         public static int GetSkillNum(Model.FightTeam fightTeam)
         {
-            int num = 0;
+            int total = 0;
             IList<Model.Commander> commanders = fightTeam.Commanders;
             foreach (var commander in commanders)
             {
-                num += commander.skillReleaseAmount;
+                total += commander.skillReleaseAmount;
             }
-            return num;
+            return total;
 
         }
         public static DataTable getCommanderNum(Model.FightTeam fightTeam)
