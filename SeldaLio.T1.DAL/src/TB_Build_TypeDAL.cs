@@ -136,22 +136,15 @@ namespace SeldaLio.T1.DAL
             strSql.Append(sqlColums);
             strSql.Append(" )");
             strSql.Append(" values (" + sqlValues + ") ");
-            strSql.Append(" select @@Identity ");
-            string updateValues = "";
-            if (string.IsNullOrEmpty(updateValues)) {
-                updateValues += " select ClassName as ClassName";
-            } else {
-                updateValues+= " , ClassName as ClassName";
-            }
+            strSql.Append(" select @@Identity as ID, ClassName from TB_Build_Type where BuildTypeID=(select @@Identity)");
             DBHelper.RebuildParameter(dbParams);
-            object result = AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString(), dbParams);
-            if (result == null || result == DBNull.Value)
+            DataTable result = AdoTemplate.DataSetCreate(CommandType.Text, strSql.ToString(), dbParams).Tables[0];
+            if (result.Rows.Count == 0)
             {
                 throw new BusinessException("x0000007");
             }
-            TB_Build_Type saved = GetModel(Convert.ToInt64(result));
-            model.BuildTypeID = saved.BuildTypeID;
-            model.ClassName = saved.ClassName;
+            model.BuildTypeID = Convert.ToInt64(result.Rows[0]["ID"]);
+            model.ClassName = Convert.ToString(result.Rows[0]["ClassName"]);
             return model;
 		}
 		/// <summary>
