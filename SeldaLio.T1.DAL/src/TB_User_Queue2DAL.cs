@@ -58,17 +58,10 @@ namespace SeldaLio.T1.DAL
             string strSqlFields = "";
             string strSqlValues = "";
             StringBuilder strSql = new StringBuilder();
-            if (string.IsNullOrEmpty(strSqlFields))
-            {
-                strSql.Append(" insert into TB_User_Queue2 default values ");
-            }
-            else
-            {
-                strSql.Append(" insert into TB_User_Queue2 (");
-                strSql.Append(strSqlFields);
-                strSql.Append(" )");
-                strSql.Append(" values (" + strSqlValues + ") ");
-            }
+            strSql.Append(" insert into TB_User_Queue2");
+            strSql.Append(strSqlFields);
+            strSql.Append(" default values ");
+            strSql.Append(strSqlValues);
 
             string strWhere = "";
             if (string.IsNullOrEmpty(strWhere))
