@@ -275,7 +275,9 @@ namespace SeldaLio.T1.Sockets.Common
                     iNum = 0;
                 }
                 model = room.dtPosition.Where(item => Convert.ToInt32(item["group"]) == iNum && item["state"].ToString() == "1" && item["isHaveUser"].ToString() == "N").ToList();
-                // If the other side is also full, the list is empty and indexing it throws.
+                // If the other side is also full, no seat is taken and -1 tells that no side has room.
+                if (model.Count == 0)
+                    return -1;
                 model[0]["isHaveUser"] = "Y";
                 model[0]["fightteamID"] = fightteamID;
                 return iNum;

@@ -285,10 +285,11 @@ namespace SeldaLio.T1.Sockets.Common
         {
             try
             {
+                // A player without a session (null token) is skipped, as ProcessSend would skip it.
+                if (e == null)
+                    return;
                 ReturnObject messageRoomList = new ReturnObject();
                 Hashtable messageRoomListObj = new Hashtable();
-                // Calling this with a null token throws here, although ProcessSend would have
-                // ignored a null token.
                 messageRoomListObj["id"] = e.id;
 
                 messageRoomListObj["ClassName"] = "Player";
@@ -415,6 +416,9 @@ namespace SeldaLio.T1.Sockets.Common
         {
             try
             {
+                // A player without a session (null token) is skipped before the item ids are rewritten.
+                if (e == null)
+                    return;
                 ArrayList retArray = returnObj.returnObj;
                 Hashtable messagePlayerObj;
 
@@ -526,6 +530,9 @@ namespace SeldaLio.T1.Sockets.Common
         {
             try
             {
+                // A player without a session (null token) is skipped.
+                if (e == null)
+                    return;
                 ReturnObject messagePlayerObjct = new ReturnObject();
                 Hashtable messagePlayerObj = new Hashtable();
 
@@ -632,9 +639,9 @@ namespace SeldaLio.T1.Sockets.Common
         {
             try
             {
-                // The indexer throws KeyNotFoundException for a UID with no session, unlike the
-                // id-based overloads, which skip such ids without sending.
-                ProcessSend(UserTokenList[UID], msg);
+                // A UID with no session gives a null token, which ProcessSend skips, as the
+                // id-based overloads do.
+                ProcessSend(UserTokenList.ContainsKey(UID) ? UserTokenList[UID] : null, msg);
             }
             catch (Exception ex)
             {

@@ -112,6 +112,7 @@ namespace Sockets.Tests
             Assert.False(ArenaRoomManager.CheckIsOver(room));
             Assert.Equal(1 - side, ArenaRoomManager.getNotFullAlignment(room, 12));
             Assert.True(ArenaRoomManager.CheckIsOver(room));
+            Assert.Equal(-1, ArenaRoomManager.getNotFullAlignment(room, 13));
             ArenaRoomManager.DelPoint(room, 12);
             Assert.False(ArenaRoomManager.CheckIsOver(room));
         }
@@ -281,6 +282,24 @@ namespace Sockets.Tests
             int header;
             for (int i = 0; i < 5; i++)
                 Assert.Equal("hero" + i, ReadItem(stream, out header)["heroList"]);
+        }
+
+        [Fact]
+        public void MessageUtil_multicasts_skip_players_without_a_session()
+        {
+            AsyncUserToken token;
+            var stream = Connect(9, out token);
+            var players = new List<Player> { new Player { id = 4 }, new Player { id = 9 } };
+            int header;
+            MessageUtil.SendMessage(players, 12, new List<Room> { new Room() }, "2", false);
+            Assert.Equal(9.0, ReadItem(stream, out header)["id"]);
+            var answer = new ReturnObject();
+            answer.returnObj.Add(new Hashtable { { "ClassName", "Player" }, { "id", 0 } });
+            MessageUtil.SendMessage(players, 13, answer);
+            Assert.Equal(9.0, ReadItem(stream, out header)["id"]);
+            MessageUtil.SendMessage(players, 14, 0, 99, "Player", "heroList", (dynamic)"hero");
+            Assert.Equal("hero", ReadItem(stream, out header)["heroList"]);
+            MessageUtil.SendMessage(new Message(15, answer), 4);
         }
 
         [Fact]
