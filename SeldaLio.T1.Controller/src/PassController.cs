@@ -351,9 +351,8 @@ namespace SeldaLio.T1.Controller
             // .Value throw.
             TB_Pass passModel = this.TB_PassBLL.GetModel((long) ID);
             TB_Append_Pass_Relation pass_RelationModel = this.TB_Append_Pass_RelationBLL.GetModel((long) passModel.RelationID.Value);
-            // The reward list holds every row in groups 2, 4, 5 and 6, and the view receives all
-            // of them.
-            IList<TB_Pass_Reward> rewards = this.TB_Pass_RewardBLL.GetList("with(nolock)", "TaskOrPass in('2','4','5','6')");
+            // The reward list holds this pass's rows in groups 2, 4, 5 and 6.
+            IList<TB_Pass_Reward> rewards = this.TB_Pass_RewardBLL.GetList("with(nolock)", "TaskOrPass in('2','4','5','6') and TypeID=" + ID);
             TB_Material_Type materialType = this.TB_Material_TypeBLL.GetModel((long) passModel.MIId.Value);
             base.ViewData["MaterialID"] = materialType.MaterialId;
             base.ViewData["Pass"] = passModel;

@@ -237,8 +237,10 @@ namespace Admin2.Tests
         {
             int game = NewGame(NewName("ag"));
             string name = NewName("pass");
+            NewPass(game, NewHard(), NewMap(), NewName("pass"), "jcjl", "555", "jcjlNum", "1");
             int passId = NewPass(game, NewHard(), NewMap(), name, "JCZG", "10", "jcjl", "101", "jcjlNum", "2");
             string page = Site.Get("Pass/Edit/" + passId);
+            Assert.DoesNotContain("value=\"555\"", page);
             Assert.Contains("name=\"PassName\" value=\"" + name + "\"", page);
             Assert.Contains("id=\"MaterialID\" value=\"3\"", page);
             Assert.Contains("name=\"JCZG\" value=\"10\"", page);
@@ -301,11 +303,13 @@ namespace Admin2.Tests
             int hard = NewHard(), target = NewHard();
             int passId = NewPass(NewGame(NewName("ag")), hard, NewMap(), NewName("pass"), "JCGX", "6");
             Targets.Add(new TB_Gloabal_Task_Target { TaskOrNpc = "6", TaskID = passId, SortId = 1, ObjId = "0", Judge_Type = "1", Att_Val = 20 });
+            Scenes.Add(new TB_Scene_Info { Type = "2", TaskID = passId, coutent = "scene" });
             TB_Pass pass = Passes.GetModel(passId);
             Assert.Equal("", Site.Post("Pass/Copy", "cmbHard_Import", passId.ToString(), "iToPassID", pass.RelationID.ToString(), "CoptHard", target.ToString()));
             TB_Pass copy = Passes.GetList("", "RelationID=" + pass.RelationID + " and PHId=" + target).Single();
             Assert.Equal(new[] { "13=6" }, RewardsOf(copy.PassId).Select(t => t.ObjAttId + "=" + t.AttVal));
             Assert.Equal("6/1=20", Targets.GetList("", "TaskID=" + copy.PassId + " and TaskOrNpc<>'5'").Select(t => t.TaskOrNpc + "/" + t.SortId + "=" + t.Att_Val).Single());
+            Assert.Equal("scene", Scenes.GetList("", "Type='2' and TaskID=" + copy.PassId).Single().coutent);
         }
 
         [Fact]

@@ -71,7 +71,7 @@
            List<TB_Pass_Reward> rows = new List<TB_Pass_Reward>();
            foreach (TB_Pass_Reward t in rewardList)
            {
-               if (t.TypeID != pass.PassId || t.TaskOrPass != groups[g, 4]) continue;
+               if (t.TaskOrPass != groups[g, 4]) continue;
                if (t.SortId == 1 && t.ObjAttId == 11) zg = t.AttVal.ToString();
                else if (t.SortId == 1 && t.ObjAttId == 13) gx = t.AttVal.ToString();
                else if (t.SortId == 2) rows.Add(t);
