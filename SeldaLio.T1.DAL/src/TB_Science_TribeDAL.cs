@@ -67,30 +67,26 @@ namespace SeldaLio.T1.DAL
 				    sqlColums = DBHelper.BuildInsertColumnSql(sqlColums, "ScienceTypeID");
                     sqlValues = DBHelper.BuildInsertValueSql(sqlValues,model.ScienceTypeID.ToString());
 			}
-			if (model.Vesion!=null)
-			{  
-				    sqlColums = DBHelper.BuildInsertColumnSql(sqlColums, "Vesion");
-                    sqlValues = DBHelper.BuildInsertValueSql(sqlValues,model.Vesion.ToString());
-			}
 			  
             StringBuilder strSql = new StringBuilder();
 			strSql.Append(" insert into TB_Science_Tribe (");
             strSql.Append(sqlColums);
             strSql.Append(" )");
             strSql.Append(" values (" + sqlValues + ") ");
-            strSql.Append(" select @@Identity ");
-            string updateValues = "";
+            string updateValues = " select @@Identity as ID";
             if (string.IsNullOrEmpty(updateValues)) {
                 updateValues += " select ClassName as ClassName";
             } else {
                 updateValues+= " , ClassName as ClassName";
             }
-            object result = AdoTemplate.ExecuteScalar(CommandType.Text, strSql.ToString());
-            if (result == null)
+            strSql.Append(updateValues + " from TB_Science_Tribe where ID=(select @@Identity)");
+            DataTable result = AdoTemplate.DataSetCreate(CommandType.Text, strSql.ToString()).Tables[0];
+            if (result.Rows.Count == 0)
             {
                 throw new BusinessException("x0000007");
             }
-            model.ID = Convert.ToInt32(result);
+            model.ID = Convert.ToInt32(result.Rows[0]["ID"]);
+            model.ClassName = Convert.ToString(result.Rows[0]["ClassName"]);
             return model;
 		}
 		/// <summary>
@@ -111,11 +107,6 @@ namespace SeldaLio.T1.DAL
 			{
                 sqlWhere = DBHelper.BuildUpdateSql(sqlWhere,"ScienceTypeID = @ScienceTypeID");
                 dbParams.Add("ScienceTypeID", SqlDbType.Int).Value = model.ScienceTypeID;
-            }
-			if (model.Vesion!=null)
-			{
-                sqlWhere = DBHelper.BuildUpdateSql(sqlWhere,"Vesion = @Vesion");
-                dbParams.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
             }
 			  
             strSql =strSql+sqlWhere;

@@ -17,7 +17,7 @@ namespace SeldaLio.T1.Handler.Build
         {
             // The arguments ask about action 1 at level 1, the same pair GetAbleBuild uses when it
             // reads upgrade conditions for new buildings.
-            bool isAble = (new BuildUpgradeConditionHandler().CheckUpgradeCondition(buildTypeId, 1L, 1));
+            bool isAble = (new BuildUpgradeConditionHandler().CheckUpgradeCondition(buildTypeId, 1L, 1, cityId));
             if (!isAble)
             {
                 // This check runs before anything is loaded or written, so a refused build leaves
@@ -74,7 +74,7 @@ namespace SeldaLio.T1.Handler.Build
                 case 12L://防御建筑
                     TB_User_Defense_Buld_Inst tbDefenseBuld = new TB_User_Defense_Buld_Inst();
                     tbDefenseBuld.BuldInstID = tbBuld.BuldInstID;
-                    tbDefenseBuld.Dodge = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 21).Single().OPValue);//回避降低
+                    tbDefenseBuld.Dodge = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 8).Single().OPValue);//回避降低
                     tbDefenseBuld.MoveSpeed = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 9).Single().OPValue);//移动速程
                     tbDefenseBuld.ViewScope = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 10).Single().OPValue);//视野范围
                     tbDefenseBuld.IsAttackFloor = Convert.ToString(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0L) && t.OPId == 11).Single().OPValue);//是否具备攻击地面部队的能力

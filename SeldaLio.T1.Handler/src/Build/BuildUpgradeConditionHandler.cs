@@ -10,8 +10,9 @@ namespace SeldaLio.T1.Handler.Build
     {
         /// <summary>
         /// 检查建筑升级条件是否满足
+        /// Building conditions count only the buildings of the city cityId.
         /// </summary>
-        public bool CheckUpgradeCondition(long buildTypdId, long ActionId, int level)
+        public bool CheckUpgradeCondition(long buildTypdId, long ActionId, int level, long cityId)
         {
             bool upgrade = false;
 
@@ -32,7 +33,7 @@ namespace SeldaLio.T1.Handler.Build
                             case "A"://建筑存在
 
                                 IList<TB_User_City_Buld_Inst> tb_user_city_build_instList1 =
-                                    TB_User_City_Buld_InstBLL.GetList("with(nolock)", " BuldTypeID =" + tb_build_upgrade_condition.JudgeObjId);
+                                    TB_User_City_Buld_InstBLL.GetList("with(nolock)", " BuldTypeID =" + tb_build_upgrade_condition.JudgeObjId + " and CityID=" + cityId);
                                 if (tb_user_city_build_instList1 == null || tb_user_city_build_instList1.Count == 0)
                                 {
                                     upgrade = false;
@@ -40,7 +41,7 @@ namespace SeldaLio.T1.Handler.Build
                                 break;
                             case "D"://建筑存在且个数不小于value
                                 IList<TB_User_City_Buld_Inst> tb_user_city_build_instList2 =
-                                    TB_User_City_Buld_InstBLL.GetList("with(nolock)", " BuldTypeID =" + tb_build_upgrade_condition.JudgeObjId);
+                                    TB_User_City_Buld_InstBLL.GetList("with(nolock)", " BuldTypeID =" + tb_build_upgrade_condition.JudgeObjId + " and CityID=" + cityId);
                                 if (tb_user_city_build_instList2 == null || tb_user_city_build_instList2.Count == 0
                                     || tb_user_city_build_instList2.Count < Convert.ToInt32(tb_build_upgrade_condition.OPValue))
                                 {

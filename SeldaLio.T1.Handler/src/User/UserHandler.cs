@@ -160,13 +160,13 @@ namespace SeldaLio.T1.Handler.User
 
                     switch (buildType.BuildTypeID)
                     {
-                        // Type 12 also gets a defense record. Its level-one data must hold OPIds 9
+                        // Type 12 also gets a defense record. Its level-one data must hold OPIds 8
                         // to 31, each resolvable by the same type-or-shared rule as above.
                         case 12:
                             //需要额外保存防御型建筑数据
                             TB_User_Defense_Buld_Inst defenseInst = new TB_User_Defense_Buld_Inst();
                             defenseInst.BuldInstID = cityBuildInst.BuldInstID;
-                            defenseInst.Dodge = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 21).Single().OPValue);
+                            defenseInst.Dodge = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 8).Single().OPValue);
                             defenseInst.MoveSpeed = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 9).Single().OPValue);
                             defenseInst.ViewScope = Convert.ToDouble(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 10).Single().OPValue);
                             defenseInst.IsAttackFloor = Convert.ToString(buildLevelList.Where(t => (t.BuildTypeID == buildType.BuildTypeID || t.BuildTypeID == 0) && t.OPId == 11).Single().OPValue);
