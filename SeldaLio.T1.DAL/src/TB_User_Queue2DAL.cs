@@ -88,13 +88,14 @@ namespace SeldaLio.T1.DAL
         {
             Spring.Data.Common.IDbParameters parameter = AdoTemplate.CreateDbParameters();
             string strSql = "";
-            string _strSql = "Update TB_User_Queue2 set ";
+            // The table holds only its key, so there is nothing to set: the row is counted instead.
+            string _strSql = "select count(*) from TB_User_Queue2";
             strSql = _strSql + strSql;
 
             strSql += " where UserId=@UserId  ";
             parameter.Add("UserId", System.Data.SqlDbType.Int).Value = model.UserId;
             DBHelper.RebuildParameter(parameter);
-            int rowsAffected = AdoTemplate.ExecuteNonQuery(System.Data.CommandType.Text, strSql, parameter);
+            int rowsAffected = Convert.ToInt32(AdoTemplate.ExecuteScalar(System.Data.CommandType.Text, strSql, parameter));
             if (rowsAffected == 0)
             {
                 throw new SeldaLio.T1.Exception.BusinessException("x0000006");

@@ -102,7 +102,8 @@ namespace SeldaLio.T1.DAL
             #region 构造语句
             IDbParameters mySqlParameters =((AdoAccessor)this.AdoTemplate).CreateDbParameters();
             string ConnetStr = "";
-            string commond = "Update TB_User_Queue set ";
+            // The table holds only its key, so there is nothing to set: the row is counted instead.
+            string commond = "select count(*) from TB_User_Queue";
 
 
 
@@ -115,7 +116,7 @@ namespace SeldaLio.T1.DAL
             DBHelper.RebuildParameter(mySqlParameters);
             #endregion
             #region 返回对象
-            int returnval = this.AdoTemplate.ExecuteNonQuery(CommandType.Text, ConnetStr, mySqlParameters);
+            int returnval = Convert.ToInt32(this.AdoTemplate.ExecuteScalar(CommandType.Text, ConnetStr, mySqlParameters));
             if (returnval == 0)
             {
                 throw new SeldaLio.T1.Exception.BusinessException("x0000006");

@@ -1,6 +1,7 @@
 using System;
 using SeldaLio.T1.Exception;
 using SeldaLio.T1.IBLL;
+using SeldaLio.T1.IDAL;
 using SeldaLio.T1.Model;
 using Xunit;
 using static TestSupport.Container;
@@ -89,6 +90,22 @@ namespace DataLayer.Tests
             heroes.Update(read);
             Assert.Equal(3, heroes.GetModel(added.HIId).HILevel);
             heroes.DeleteById(added.HIId);
+        }
+
+        [Fact]
+        public void QueueRowsHoldingOnlyTheirKeyAreUpdatedAndAMissingOneIsRefused()
+        {
+            ITB_User_QueueDAL queues = Get<ITB_User_QueueDAL>("tb_user_queueDAL");
+            TB_User_Queue queue = queues.Add(new TB_User_Queue());
+            Assert.Same(queue, queues.Update(queue));
+            queues.DeleteById(queue.UserId);
+            Assert.Equal("x0000006", Assert.Throws<BusinessException>(() => queues.Update(queue)).Message);
+
+            ITB_User_Queue2DAL queues2 = Get<ITB_User_Queue2DAL>("tb_user_queue2DAL");
+            TB_User_Queue2 queue2 = queues2.Add(new TB_User_Queue2());
+            Assert.Same(queue2, queues2.Update(queue2));
+            queues2.DeleteById(queue2.UserId);
+            Assert.Equal("x0000006", Assert.Throws<BusinessException>(() => queues2.Update(queue2)).Message);
         }
 
         [Fact]
