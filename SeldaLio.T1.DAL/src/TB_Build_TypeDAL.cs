@@ -94,12 +94,6 @@ namespace SeldaLio.T1.DAL
                     sqlValues = sqlValues + (sqlValues.Length > 0 ? "," : "") + "@BuildDesc";
                     dbParams.Add("BuildDesc", SqlDbType.NVarChar).Value = model.BuildDesc;
 			}
-			if (model.Vesion !=null )
-			{  
-				    sqlColums = DBHelper.BuildInsertColumnSql(sqlColums, "Vesion");
-                    sqlValues = sqlValues + (sqlValues.Length > 0 ? "," : "") + "@Vesion";
-                    dbParams.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
-			}
 			if (model.IsMove !=null )
 			{  
 				    sqlColums = DBHelper.BuildInsertColumnSql(sqlColums, "IsMove");
@@ -185,11 +179,6 @@ namespace SeldaLio.T1.DAL
 			{
                 sqlWhere = DBHelper.BuildUpdateSql(sqlWhere,"BuildDesc = @BuildDesc");
                 dbParams.Add("BuildDesc", SqlDbType.NVarChar).Value = model.BuildDesc;
-            }
-			if (model.Vesion !=null )
-			{
-                sqlWhere = DBHelper.BuildUpdateSql(sqlWhere,"Vesion = @Vesion");
-                dbParams.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
             }
 			if (model.IsMove !=null )
 			{

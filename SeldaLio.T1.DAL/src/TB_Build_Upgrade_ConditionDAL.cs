@@ -93,11 +93,6 @@ namespace SeldaLio.T1.DAL {
 				strValues = AppendInsertParameter(strValues,"OPValue");
 				dbParameter.Add("OPValue",SqlDbType.Int).Value = model.OPValue;
 			}
-			if(model.Vesion != null) {
-				strColumn = DBHelper.BuildInsertColumnSql(strColumn,"Vesion");
-				strValues = AppendInsertParameter(strValues,"Vesion");
-				dbParameter.Add("Vesion",SqlDbType.Timestamp).Value = model.Vesion;
-			}
 			#endregion
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append("insert into TB_Build_Upgrade_Condition(");
@@ -168,10 +163,6 @@ namespace SeldaLio.T1.DAL {
 			if(model.OPValue != null) {
 				strColValue = DBHelper.BuildUpdateSql(strColValue,"OPValue = @OPValue");
 				dbParameter.Add("OPValue",SqlDbType.Int).Value = model.OPValue;
-			}
-			if(model.Vesion != null) {
-				strColValue = DBHelper.BuildUpdateSql(strColValue,"Vesion = @Vesion");
-				dbParameter.Add("Vesion",SqlDbType.Timestamp).Value = model.Vesion;
 			}
 			strSql1.Append(strColValue);
 			strSql1.Append(" where AUCId=@AUCId  ");

@@ -63,12 +63,6 @@ namespace SeldaLio.T1.DAL
                             strFiledValues = BuildInsertParameterSql(strFiledValues, "CountryDesc");
                             dbParameters.Add("CountryDesc", SqlDbType.NText).Value = model.CountryDesc;
                                         }
-                if (model.Vesion != null)
-                        {
-                                                        strFiledNames = DBHelper.BuildInsertColumnSql(strFiledNames, "Vesion");
-                            strFiledValues = BuildInsertParameterSql(strFiledValues, "Vesion");
-                            dbParameters.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
-                                        }
 
 		    StringBuilder strSql = new StringBuilder();
 		    strSql.Append(" insert into TB_Country (");
@@ -121,11 +115,6 @@ namespace SeldaLio.T1.DAL
                         {
                                     strFiledValues = DBHelper.BuildUpdateSql(strFiledValues, "CountryDesc = @CountryDesc");
                             	    dbParameters.Add("CountryDesc", SqlDbType.NText).Value = model.CountryDesc;
-                                }
-                if (model.Vesion != null)
-                        {
-                                    strFiledValues = DBHelper.BuildUpdateSql(strFiledValues, "Vesion = @Vesion");
-                            	    dbParameters.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
                                 }
 		    strSql += strFiledValues;
             strSql += " where CountryId=@CountryId  ";

@@ -96,12 +96,6 @@ namespace SeldaLio.T1.DAL
                 valuesSql = AppendInsertValue(valuesSql, "@KeyV");
                 parameters.Add("KeyV", SqlDbType.VarChar).Value = model.KeyV;
             }
-            if (model.Version != null)
-            {
-                columnSql = DBHelper.BuildInsertColumnSql(columnSql, "Version");
-                valuesSql = AppendInsertValue(valuesSql, "@Version");
-                parameters.Add("Version", SqlDbType.Timestamp).Value = model.Version;
-            }
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" insert into TB_Material (");
             strSql.Append(columnSql);

@@ -128,12 +128,6 @@ namespace SeldaLio.T1.DAL
                 strPartOfValueSql = AppendInsertParameter(strPartOfValueSql, "OPValue");
                 param.Add("OPValue", SqlDbType.Int).Value = model.OPValue;
 			}
-			if (model.Vesion != null)
-            {
-			    strPartOfColumnSql = DBHelper.BuildInsertColumnSql(strPartOfColumnSql, "Vesion");
-                strPartOfValueSql = AppendInsertParameter(strPartOfValueSql, "Vesion");
-                param.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
-			}
 			
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" insert into TB_Obj_Upgrade_Condition (");

@@ -78,12 +78,6 @@ namespace SeldaLio.T1.DAL
                     strClumnsValues = AppendInsertValueParameter(strClumnsValues, "PIState");
                     paras.Add("PIState", SqlDbType.NChar).Value = model.PIState;
 				}
-				if (model.Versioin != null)
-				{
-                    strClumnsInsert = DBHelper.BuildInsertColumnSql(strClumnsInsert, "Versioin");
-                    strClumnsValues = AppendInsertValueParameter(strClumnsValues, "Versioin");
-                    paras.Add("Versioin", SqlDbType.Timestamp).Value = model.Versioin;
-				}
             DBHelper.RebuildParameter(paras);
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" insert into TB_Pass_Inst (");
@@ -133,11 +127,6 @@ namespace SeldaLio.T1.DAL
 				{
 					strSqlValue = DBHelper.BuildUpdateSql(strSqlValue, "PIState = @PIState");
                     paras.Add("PIState", SqlDbType.NChar).Value = model.PIState;
-				}
-				if (model.Versioin != null)
-				{
-					strSqlValue = DBHelper.BuildUpdateSql(strSqlValue, "Versioin = @Versioin");
-                    paras.Add("Versioin", SqlDbType.Timestamp).Value = model.Versioin;
 				}
             strSql = strSql + strSqlValue;
 			strSql = strSql + " where PIId=@PIId  ";

@@ -77,12 +77,6 @@ namespace SeldaLio.T1.DAL
                 strValues = AppendInsertParameter(strValues, "PPIState");
                 dbParams.Add("PPIState", SqlDbType.NChar).Value = model.PPIState;
             }
-            if (model.Versioin != null)
-            {
-                strColumns = DBHelper.BuildInsertColumnSql(strColumns, "Versioin");
-                strValues = AppendInsertParameter(strValues, "Versioin");
-                dbParams.Add("Versioin", SqlDbType.Timestamp).Value = model.Versioin;
-            }
 
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" insert into TB_Pass_Part_Inst (");

@@ -86,12 +86,6 @@ namespace SeldaLio.T1.DAL
                 strPartOfValueSql = AppendInsertParameter(strPartOfValueSql, "ResDesc");
                 param.Add("ResDesc", SqlDbType.NText).Value = model.ResDesc;
 			}
-			if (model.Vesion != null)
-            {
-			    strPartOfColumnSql = DBHelper.BuildInsertColumnSql(strPartOfColumnSql, "Vesion");
-                strPartOfValueSql = AppendInsertParameter(strPartOfValueSql, "Vesion");
-                param.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
-			}
 			
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" insert into TB_Res (");
@@ -154,12 +148,6 @@ namespace SeldaLio.T1.DAL
             {
 			    strPartOfSql = DBHelper.BuildUpdateSql(strPartOfSql, "ResDesc = @ResDesc");
 			    param.Add("ResDesc", SqlDbType.NText).Value = model.ResDesc; // 描述 
-			    
-			}
-			if (model.Vesion != null)
-            {
-			    strPartOfSql = DBHelper.BuildUpdateSql(strPartOfSql, "Vesion = @Vesion");
-			    param.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion; // 版本号 
 			    
 			}
 			

@@ -77,12 +77,6 @@ namespace SeldaLio.T1.DAL
 		        strvalue=AppendInsertParameter(strvalue,"@ScienceMaxLevel");
 		        parameters.Add("ScienceMaxLevel", SqlDbType.Int).Value = model.ScienceMaxLevel;
              }
-		    if(model.Vesion!=null)
-            {
-		        strcolumn=DBHelper.BuildInsertColumnSql(strcolumn,"Vesion");
-		        strvalue=AppendInsertParameter(strvalue,"@Vesion");
-		        parameters.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
-             }
 		    StringBuilder strSql=new StringBuilder();
 			strSql.Append(" insert into TB_Science_Type (");	
 			strSql.Append(strcolumn);
@@ -144,12 +138,6 @@ namespace SeldaLio.T1.DAL
 		        {
 		             strcolu=DBHelper.BuildUpdateSql(strcolu,"ScienceMaxLevel = @ScienceMaxLevel");
 		             parameters.Add("ScienceMaxLevel", SqlDbType.Int).Value = model.ScienceMaxLevel;
-		         
-		        }
-		        if(model.Vesion!=null)
-		        {
-		             strcolu=DBHelper.BuildUpdateSql(strcolu,"Vesion = @Vesion");
-		             parameters.Add("Vesion", SqlDbType.Timestamp).Value = model.Vesion;
 		         
 		        }
 		        strcolu=strset+strcolu;
