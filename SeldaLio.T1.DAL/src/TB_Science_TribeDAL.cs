@@ -73,13 +73,7 @@ namespace SeldaLio.T1.DAL
             strSql.Append(sqlColums);
             strSql.Append(" )");
             strSql.Append(" values (" + sqlValues + ") ");
-            string updateValues = " select @@Identity as ID";
-            if (string.IsNullOrEmpty(updateValues)) {
-                updateValues += " select ClassName as ClassName";
-            } else {
-                updateValues+= " , ClassName as ClassName";
-            }
-            strSql.Append(updateValues + " from TB_Science_Tribe where ID=(select @@Identity)");
+            strSql.Append(" select @@Identity as ID, ClassName from TB_Science_Tribe where ID=(select @@Identity)");
             DataTable result = AdoTemplate.DataSetCreate(CommandType.Text, strSql.ToString()).Tables[0];
             if (result.Rows.Count == 0)
             {
